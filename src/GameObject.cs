@@ -17,6 +17,8 @@ namespace Abduction
     public class GameObject 
     {
         public static float Gravity = 800f;
+        public const int WINDOW_WIDTH = 1280;
+        public const int WINDOW_HEIGHT = 720;
 
         private Random randomNumber;
 

@@ -113,7 +113,7 @@ namespace Abduction
             IntroTime = 0;
             inBeamFrame = 0;
             inBeamFrameTime = INITIAL_IN_BEAM_FRAME_TIME;
-            deathParticleCount = 30.0f;
+            deathParticleCount = 30;
             deathParticleType = Particle.ParticleType.Item;
             dazedCounter = 0.0f;
             dazedCounterMax = FARMER_WALKING_FRAME_TIME;

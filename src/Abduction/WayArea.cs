@@ -116,7 +116,7 @@ namespace Abduction
 		/// <param name="soundBank">Sound bank.</param>
 		public void Update(GameTime gameTime, UFO currentUFO, SoundBank soundBank)
 		{
-			if (!Activated && currentUFO.CurrentStatus == UFO.UFOStatus.Active) 
+			if (!Activated && currentUFO.CurrentStatus == UFO.Status.Active) 
 			{
 				//Activate the waypoint if the ufo is touching it
 				if(currentUFO.BoundingBox.Intersects(CollissionRectangle))

@@ -84,7 +84,7 @@ namespace Abduction
 					case Enemy.EnemyClass.Helpless:
 						// if the UFO is in the air and the tractor beam is RELEASED and the enemy gets into the beam
 						float beamWeight;
-						if (currentUFO.CurrentStatus == UFO.Status.Free && currentUFO.TractorBeamHeight > 0
+						if (currentUFO.CurrentStatus == UFO.Status.Active && currentUFO.TractorBeamHeight > 0
 						    && CaptureRectangle.Intersects(currentUFO.TractorBeamEnemyRectange()))
 						{
 							beamWeight = currentUFO.GetWeight(currentEnemies, currentLevel.LevelBlocks);
@@ -240,7 +240,7 @@ namespace Abduction
 												// soldiers can shoot the UFO only if they are on the ground and they are on the screen at most
 												Rectangle UFONearRectangle = new Rectangle(Convert.ToInt32(this.Position.X - 500), Convert.ToInt32(this.Position.Y - 700), 1000, 700);
 												
-												if (EnableShooting && currentUFO.CurrentStatus == UFO.Status.Free && UFONearRectangle.Intersects(UFORectangle))
+												if (EnableShooting && currentUFO.CurrentStatus == UFO.Status.Active && UFONearRectangle.Intersects(UFORectangle))
 												{
 													if (patrolTime > 0)
 													{
@@ -391,7 +391,7 @@ namespace Abduction
 								}
 								break;
 							default:
-								if (currentUFO.CurrentStatus == UFO.Status.Free && currentUFO.TractorBeamHeight > 0 //if ufo is capturing
+								if (currentUFO.CurrentStatus == UFO.Status.Active && currentUFO.TractorBeamHeight > 0 //if ufo is capturing
 								    && CaptureRectangle.Intersects(currentUFO.TractorBeamEnemyRectange()))
 								{
 									beamWeight = currentUFO.GetWeight(currentEnemies, currentLevel.LevelBlocks);
@@ -592,7 +592,7 @@ namespace Abduction
 		#region update shooting
 		void UpdateShooting(UFO currentUFO, SoundBank soundBank)
 		{
-			if (this.shootingTime > 0 && currentUFO.CurrentStatus == UFO.Status.Free)
+			if (this.shootingTime > 0 && currentUFO.CurrentStatus == UFO.Status.Active)
 			{
 				SetEnemyDirection(currentUFO);
 				if (this.eachShotTime > 0)
@@ -722,33 +722,33 @@ namespace Abduction
 			}
 			
 			// y goes first
-			if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.Y > Position.Y - 50) && (currentUFO.Position.Y < Position.Y + Height + 50))
+			if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.Y > Position.Y - 50) && (currentUFO.Position.Y < Position.Y + Height + 50))
 			{
 				this.CurrentDirection = new Vector2(this.CurrentDirection.X, 0);
 			}
 			// go down
-			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.Y > Position.Y))
+			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.Y > Position.Y))
 			{
 				this.CurrentDirection = new Vector2(this.CurrentDirection.X, 1);
 			}
 			// go up
-			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.Y < Position.Y))
+			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.Y < Position.Y))
 			{
 				this.CurrentDirection = new Vector2(this.CurrentDirection.X, -1);
 			}
 
 			// x goes after y
-			if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.X > Position.X - 100) && (currentUFO.Position.X < Position.X + 100))
+			if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.X > Position.X - 100) && (currentUFO.Position.X < Position.X + 100))
 			{
 				this.CurrentDirection = new Vector2(0, this.CurrentDirection.Y);
 			}
 			// go right
-			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.X > Position.X))
+			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.X > Position.X))
 			{
 				this.CurrentDirection = new Vector2(1, this.CurrentDirection.Y); 
 			}
 			// go left
-			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Free && (currentUFO.Position.X < Position.X))
+			else if (shouldChangeDir && currentUFO.CurrentStatus == UFO.Status.Active && (currentUFO.Position.X < Position.X))
 			{
 				this.CurrentDirection = new Vector2(-1, this.CurrentDirection.Y);
 			}

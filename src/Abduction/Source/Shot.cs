@@ -312,7 +312,7 @@ namespace Abduction
 							{
 								if(currentEnemy.CurrentEnemyClass == Enemy.EnemyClass.Helpless || currentEnemy.CurrentEnemyClass == Enemy.EnemyClass.Soldier)
 								{
-									if(currentEnemy.CurrentStatus == Enemy.EnemyStatus.Alive)
+									if(currentEnemy.CurrentStatus == Enemy.Status.Active)
 									{
 										if(flashBombRectangle.Intersects(currentEnemy.EnemyRectangle))
 										{
@@ -350,7 +350,7 @@ namespace Abduction
 
 			//check for collission between the ufo and shot rectangles
 			//only check for collission if the shot is not a flash bomb
-			if(this.PlayerShot == false && this.CurrentState == State.Active && currentUFO.CurrentStatus == UFO.UFOStatus.Normal)
+			if(this.PlayerShot == false && this.CurrentState == State.Active && currentUFO.CurrentStatus == UFO.Status.Active)
 			{
 				if(shotRectangle.Intersects(ufoBox))
 				{

@@ -384,7 +384,7 @@ namespace Abduction
 				
 				if (AllRightButtonPressed(true))
 				{
-					if (Program.CurrentMusic.CurrentSoundEffectVolumeLevel < Music.VolumeLevel.Full)
+					if (Program.CurrentMusic.CurrentSoundEffectVolumeLevel < Music.VolumeLevel.Five)
 					{
 					    Program.CurrentMusic.CurrentSoundEffectVolumeLevel++;
 					    Program.CurrentMusic.SetSoundEffectVolume();
@@ -406,7 +406,7 @@ namespace Abduction
 				
 				if (AllRightButtonPressed(true))
 				{
-					if (Program.CurrentMusic.CurrentMusicVolumeLevel < Music.VolumeLevel.Full)
+					if (Program.CurrentMusic.CurrentMusicVolumeLevel < Music.VolumeLevel.Five)
 					{
 					    Program.CurrentMusic.CurrentMusicVolumeLevel++;
 					    Program.CurrentMusic.SetMusicVolume();

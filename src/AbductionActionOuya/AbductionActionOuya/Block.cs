@@ -77,7 +77,7 @@ case 10: Weight = 0.5f;
     { if (iInBlock.CurrentItemState == Item.ItemState.Inactive) { iInBlock.CurrentItemState = Item.ItemState.Active; Vector2 posToSet = new Vector2(Position.X + (Width / 2) - (iInBlock.Width / 2), Position.Y + (Height / 2) - (iInBlock.Height / 2)); iInBlock.Position = posToSet; } } } 
     public void Update(GameTime gameTime, UFO currentUFO, List<Rectangle> collissionRectangles, SoundBank soundBank, Enemies currentEnemies, Blocks levelBlocks, bool EnableEarthlingVoices, Awardments currentAwardments) { float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds; inBeam = false; 
         Rectangle enemyTractorBeam = currentUFO.TractorBeamEnemyRectange(); 
-        if (currentUFO.CurrentStatus == UFO.UFOStatus.Normal && CurrentStatus != BlockStatus.Destroyed && currentUFO.TractorBeamHeight > 0)
+        if (currentUFO.CurrentStatus == UFO.Status.Active && CurrentStatus != BlockStatus.Destroyed && currentUFO.TractorBeamHeight > 0)
         {
             Rectangle currentRect = AbductionRectangle;
             if (currentRect.Intersects(enemyTractorBeam))
@@ -146,7 +146,7 @@ case 10: Weight = 0.5f;
     previousIsCaptured = IsCaptured; } private void DestroyOnEnemyCollission(SoundBank soundBank, Enemies currentEnemies, UFO currentUFO, bool EnableEarthlingVoices, Awardments currentAwardments) { if (Speed.Y > 0) { Rectangle thisRect = new Rectangle(Convert.ToInt32(Position.X), Convert.ToInt32(Position.Y), Width, Height); 
         foreach (Enemy currentEnemy in currentEnemies) 
         { 
-            if (currentEnemy.CurrentStatus == Enemy.EnemyStatus.Normal) { 
+            if (currentEnemy.CurrentStatus == Enemy.Status.Active) { 
                 if (CurrentStatus == BlockStatus.Normal) 
                 { 
                     if (currentEnemy.EnemyRectangle.Intersects(thisRect)) 
@@ -252,7 +252,7 @@ case 10: Weight = 0.5f;
                             BlockItems.Add(shieldItem);
                         }
                     }
-                } } } } private bool enemyInArea(Enemies currentEnemies) { foreach (Enemy currentEnemy in currentEnemies) { if (currentEnemy.CurrentStatus == Enemy.EnemyStatus.Normal) { if (currentEnemy.EnemyRectangle.Intersects(BlockRectangle)) { return true; } } } return false; } 
+                } } } } private bool enemyInArea(Enemies currentEnemies) { foreach (Enemy currentEnemy in currentEnemies) { if (currentEnemy.CurrentStatus == Enemy.Status.Active) { if (currentEnemy.EnemyRectangle.Intersects(BlockRectangle)) { return true; } } } return false; } 
     private bool blockInArea(Blocks currentBlocks) { foreach (Block currentBlock in currentBlocks) { if (currentBlock.CurrentStatus == Block.BlockStatus.Normal) { if (currentBlock.BlockKeyID != this.BlockKeyID) { if (currentBlock.BlockRectangle.Intersects(BlockRectangle)) { return true; } } } } return false; }
     private bool isOnGround(List<Rectangle> collissionRectangles, Blocks levelBlocks, SoundBank soundBank, UFO currentUFO)
     {

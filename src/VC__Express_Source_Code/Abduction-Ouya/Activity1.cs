@@ -11,6 +11,7 @@ using System.IO;
 using Android.Content;
 using Ouya.Console.Api;
 using Android.Util;
+using AbductionActionOuya;
 
 namespace Abduction
 {
@@ -40,8 +41,6 @@ namespace Abduction
 
             SetContentView(game.Window);
 
-            game.Run();
-
             byte[] appKey = null;
 
             // The developer can load your app key from your raw resources
@@ -54,6 +53,9 @@ namespace Abduction
 
             PurchaseFacade = OuyaFacade.Instance;
             PurchaseFacade.Init(this, DEVELOPER_ID, appKey);
+
+            // DesktopGL's Run returns only when the game ends, so the facade is set up first
+            game.Run();
         }
 
 

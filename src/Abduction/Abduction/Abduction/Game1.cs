@@ -32,7 +32,7 @@ namespace Abduction
             }
 
             //Just draw a simple rescue ufo from game start
-            if (this.rescueUFO.CurrentStatus == RescueUFO.Status.FirstRun)
+            if (this.rescueUFO.CurrentStatus == UFO.Status.Active)
             {
                 this.rescueUFO.Draw(spriteBatch, currentCamera);
             }

@@ -38,7 +38,8 @@ public class PurchaseTests
         game.WaitFor(() => game.Log.Contains("TaskRequestPurchase IsCanceled"), 10, "the purchase to end");
         Assert.Equal(GameObject.GameState.BuyNowStart, game.State);
         game.Tap(Keys.B);
-        game.WaitFor(GameObject.GameState.TitleScreen);
+        // the storage device chosen before is kept, so the title passes straight on to the main menu
+        game.WaitFor(GameObject.GameState.MainMenu);
         Assert.True(Program.IsTrial);
     });
 }

@@ -44,12 +44,6 @@ namespace Ouya.Console.Api
         {
             receipts.Add(new Receipt(identifier));
         }
-
-        /// <summary>For tests only: forgets the receipts a test recorded.</summary>
-        public void ClearReceipts()
-        {
-            receipts.Clear();
-        }
     }
 
     public class Purchasable

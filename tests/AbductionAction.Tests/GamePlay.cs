@@ -22,7 +22,7 @@ using Xunit;
 /// its own, and plays it as a player would: keys as SDL key events, buttons on a virtual SDL game
 /// controller, which MonoGame sees as the pad of PlayerIndex.One.
 /// </summary>
-sealed unsafe class GamePlay : IDisposable
+sealed unsafe partial class GamePlay : IDisposable
 {
     private const uint SDL_KEYDOWN = 0x300, SDL_KEYUP = 0x301;
     private static int scenarioToRun;
@@ -42,7 +42,6 @@ sealed unsafe class GamePlay : IDisposable
             foreach (string file in store.GetFileNames("*"))
                 store.DeleteFile(file);
         }
-        OuyaFacade.Instance.ClearReceipts();
         foreach (string receipt in receipts)
             OuyaFacade.Instance.RecordReceipt(receipt);
 
@@ -82,6 +81,20 @@ sealed unsafe class GamePlay : IDisposable
             Assert.True(clock.Elapsed.TotalSeconds < seconds, $"Timed out waiting for {what}; state is {Program.CurrentGameObject?.CurrentGameState}");
             Thread.Sleep(20);
         }
+    }
+
+    /// <summary>The player's way from the intro to the main menu: skip the intro, leave Buy Now in trial, start at the title.</summary>
+    public void ToMainMenu()
+    {
+        Tap(Keys.Enter);
+        WaitFor(() => State == GameObject.GameState.BuyNowStart || State == GameObject.GameState.TitleScreen, 30, "the receipt check");
+        if (State == GameObject.GameState.BuyNowStart)
+        {
+            Tap(Keys.B);
+            WaitFor(GameObject.GameState.TitleScreen);
+        }
+        Tap(Keys.Enter);
+        WaitFor(GameObject.GameState.MainMenu);
     }
 
     public void Frames(int count = 6) => Thread.Sleep(count * 1000 / 60 + 20);

@@ -25,12 +25,7 @@ public class PurchaseTests
     public void BuyingFromTheMainMenuEndsUnpaidAndStaysInTrial() => GamePlay.Isolated(() =>
     {
         using var game = new GamePlay();
-        game.Tap(Keys.Enter);
-        game.WaitFor(GameObject.GameState.BuyNowStart);
-        game.Tap(Keys.B);
-        game.WaitFor(GameObject.GameState.TitleScreen);
-        game.Tap(Keys.Enter);
-        game.WaitFor(GameObject.GameState.MainMenu);
+        game.ToMainMenu();
 
         game.Tap(Keys.X);
         game.WaitFor(GameObject.GameState.BuyNowStart);

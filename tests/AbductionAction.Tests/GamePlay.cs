@@ -24,6 +24,8 @@ using Xunit;
 /// </summary>
 sealed unsafe partial class GamePlay : IDisposable
 {
+    /// <summary>The receipt of the full game, as the billing service would hand it back to a buyer.</summary>
+    public const string FullGame = "AbductionAction_FullGame";
     private const uint SDL_KEYDOWN = 0x300, SDL_KEYUP = 0x301;
     private static int scenarioToRun;
     private static readonly Dictionary<string, int> scenarioCounts = new();
@@ -97,7 +99,15 @@ sealed unsafe partial class GamePlay : IDisposable
         WaitFor(GameObject.GameState.MainMenu);
     }
 
-    public void Frames(int count = 6) => Thread.Sleep(count * 1000 / 60 + 20);
+    /// <summary>Waits for the game to run this many updates (every update moves its flash-bomb timer).</summary>
+    public void Frames(int count = 3)
+    {
+        for (int frame = 0; frame < count; frame++)
+        {
+            float timer = Field<float>("flashBombTimer");
+            WaitFor(() => Field<float>("flashBombTimer") != timer, 10, "a frame");
+        }
+    }
 
     /// <summary>Taps a key: down for a few frames, then up.</summary>
     public void Tap(Keys key) { Hold(key, true); Frames(); Hold(key, false); Frames(); }

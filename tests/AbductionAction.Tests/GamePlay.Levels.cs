@@ -1,0 +1,101 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Abduction;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+/// <summary>Flying a level as a player does: the UFO steered with the arrow keys, the beam on Space.</summary>
+partial class GamePlay
+{
+    public UFO Ufo => Field<UFO>("currentUFO");
+
+    public Events Objectives => Field<Events>("currentEvents");
+
+    public Enemies Enemies => Field<Enemies>("currentEnemies");
+
+    public Level Level => Field<Level>("currentLevel");
+
+    public Event.EventType Objective => Objectives[Objectives.CurrentEvent].CurrentEvent;
+
+    /// <summary>Story mode from the main menu with the pad: level select, level 1's story intro, into the level.</summary>
+    public void StartStory(int levelNumber)
+    {
+        Press(Buttons.A);
+        WaitFor(GameObject.GameState.SelectLevel);
+        for (int level = 1; level < levelNumber; level++)
+        {
+            WaitFor(() => !Field<bool>("selectMovingRight"), 5, "the level cards");
+            Press(Buttons.DPadRight);
+        }
+        WaitFor(() => !Field<bool>("selectMovingRight"), 5, "the level cards");
+        Press(Buttons.A);
+        if (levelNumber == 1)
+        {
+            WaitFor(GameObject.GameState.StoryGameIntro);
+            Press(Buttons.A);
+        }
+        WaitFor(GameObject.GameState.NormalGame, 60);
+    }
+
+    /// <summary>Waits for the objective box to slide in, and dismisses it with B.</summary>
+    public void DismissObjective()
+    {
+        WaitFor(() => Objectives.DisplayMessageBox && Objectives.MessageBoxPosition >= 128, 10, "the objective box");
+        Tap(Keys.B);
+        WaitFor(() => !Objectives.DisplayMessageBox, 5, "the objective box to close");
+    }
+
+    /// <summary>Waits until the current objective is the given one, and dismisses its box.</summary>
+    public void NextObjective(Event.EventType objective)
+    {
+        WaitFor(() => Objective == objective, 20, objective.ToString());
+        DismissObjective();
+    }
+
+    /// <summary>Steers the UFO's centre to (x, y) with the arrow keys.</summary>
+    public void FlyTo(float x, float y, float near = 25)
+    {
+        var clock = Stopwatch.StartNew();
+        Keys[] held = Array.Empty<Keys>();
+        while (true)
+        {
+            Vector2 centre = Ufo.Position + new Vector2(Ufo.Width / 2f, Ufo.Height / 2f);
+            Vector2 speed = Ufo.Speed;
+            // aim where the UFO's drift would stop it (it slows down at 3400 px/s²)
+            float dx = x - (centre.X + speed.X * Math.Abs(speed.X) / 6800), dy = y - (centre.Y + speed.Y * Math.Abs(speed.Y) / 6800);
+            Keys[] wanted = new[]
+            {
+                dx > near ? Keys.Right : dx < -near ? Keys.Left : Keys.None,
+                dy > near ? Keys.Down : dy < -near ? Keys.Up : Keys.None,
+            }.Where(k => k != Keys.None).ToArray();
+            foreach (Keys key in held.Except(wanted)) Hold(key, false);
+            foreach (Keys key in wanted.Except(held)) Hold(key, true);
+            held = wanted;
+            if (Math.Abs(x - centre.X) <= near && Math.Abs(y - centre.Y) <= near && speed.Length() < 150)
+                break;
+            Assert.True(clock.Elapsed.TotalSeconds < 40, $"The UFO did not reach ({x}, {y}); it is at {centre}");
+            Thread.Sleep(15);
+        }
+        foreach (Keys key in held) Hold(key, false);
+        Frames(2);
+    }
+
+    /// <summary>Hovers over a point of the ground at the given height and holds the beam until `done`.</summary>
+    public void Beam(Func<Vector2> target, Func<bool> done, float height = 420, double seconds = 20)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!done())
+        {
+            Vector2 at = target();
+            FlyTo(at.X, at.Y - height, 20);
+            Hold(Keys.Space, true);
+            Thread.Sleep(300);
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, "The beam did not get it");
+        }
+        Hold(Keys.Space, false);
+        Frames();
+    }
+}

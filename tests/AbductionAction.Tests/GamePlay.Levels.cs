@@ -18,6 +18,12 @@ partial class GamePlay
 
     public Level Level => Field<Level>("currentLevel");
 
+    /// <summary>Whether a lifted block has risen to the UFO.</summary>
+    public bool Lifted(Block block) => block.IsCaptured && block.Position.Y < Ufo.Position.Y + Ufo.Height + 60;
+
+    /// <summary>Whether the current objective is met (the next one follows a second later).</summary>
+    public bool ObjectiveMet => Objectives[Objectives.CurrentEvent].EventComplete;
+
     public Event.EventType Objective => Objectives[Objectives.CurrentEvent].CurrentEvent;
 
     /// <summary>Story mode from the main menu with the pad: level select, level 1's story intro, into the level.</summary>
@@ -76,15 +82,15 @@ partial class GamePlay
             held = wanted;
             if (Math.Abs(x - centre.X) <= near && Math.Abs(y - centre.Y) <= near && speed.Length() < 150)
                 break;
-            Assert.True(clock.Elapsed.TotalSeconds < 40, $"The UFO did not reach ({x}, {y}); it is at {centre}");
+            Assert.True(clock.Elapsed.TotalSeconds < 40, $"The UFO did not reach ({x}, {y}); it is at {centre}, {Ufo.CurrentStatus}");
             Thread.Sleep(15);
         }
         foreach (Keys key in held) Hold(key, false);
         Frames(2);
     }
 
-    /// <summary>Hovers over a point of the ground at the given height and holds the beam until `done`.</summary>
-    public void Beam(Func<Vector2> target, Func<bool> done, float height = 420, double seconds = 20)
+    /// <summary>Hovers over a point of the ground and holds the beam until `done`; lets go unless asked to keep it on.</summary>
+    public void Beam(Func<Vector2> target, Func<bool> done, bool keep = false, float height = 420, double seconds = 20)
     {
         var clock = Stopwatch.StartNew();
         while (!done())
@@ -93,9 +99,9 @@ partial class GamePlay
             FlyTo(at.X, at.Y - height, 20);
             Hold(Keys.Space, true);
             Thread.Sleep(300);
-            Assert.True(clock.Elapsed.TotalSeconds < seconds, "The beam did not get it");
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, $"The beam did not get it; the UFO is at {Ufo.Position}, {Ufo.CurrentStatus}, beam {Ufo.TractorBeamHeight}");
         }
-        Hold(Keys.Space, false);
+        Hold(Keys.Space, keep);
         Frames();
     }
 }

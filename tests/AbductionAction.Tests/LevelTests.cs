@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -58,5 +60,133 @@ public class LevelTests
         game.WaitFor(() => game.Log.Contains("HighLevel.sav saved!"), 30, "the level to end");
         Assert.Equal("2", SavedHighLevel());
         game.WaitFor(() => game.State == GameObject.GameState.NormalGame && game.Objective == Event.EventType.KillBirds, 60, "level 2");
+    });
+
+    private static readonly Dictionary<int, (Event.EventType[] Objectives, (Enemy.EnemyType Type, int Count)[] Enemies, int LiftableBlocks)> Levels = new()
+    {
+        [1] = (new[] { Event.EventType.FlyToBoxes, Event.EventType.UseTurbo, Event.EventType.PickUpRocks, Event.EventType.PickUpAliens, Event.EventType.FlashBomb, Event.EventType.TutorialComplete },
+               new[] { (Enemy.EnemyType.Alien1, 6) }, 5),
+        [2] = (new[] { Event.EventType.KillBirds, Event.EventType.AbductFiveCows, Event.EventType.AbductMoreCows, Event.EventType.DropObjectOnFarmers, Event.EventType.KillFiveFarmers, Event.EventType.PickupTruckAttack, Event.EventType.Level1Complete },
+               new[] { (Enemy.EnemyType.BlueBird, 5), (Enemy.EnemyType.Cow1, 5), (Enemy.EnemyType.Farmer1, 5), (Enemy.EnemyType.PickupTruck, 1) }, 3),
+        [3] = (new[] { Event.EventType.DestroyBeer, Event.EventType.AbductCheerleaders, Event.EventType.TurboThroughShots, Event.EventType.KillJocks, Event.EventType.DropRockHigh, Event.EventType.KillMascot, Event.EventType.Level2Complete },
+               new[] { (Enemy.EnemyType.Cheerleader1, 10), (Enemy.EnemyType.Jock1, 10), (Enemy.EnemyType.Mascot1, 1) }, 2),
+        [4] = (new[] { Event.EventType.AbductTownspeople, Event.EventType.DoubleAbduction, Event.EventType.BlockShots, Event.EventType.StackBlocks, Event.EventType.KillPolice, Event.EventType.DestroyHelicopter, Event.EventType.Level3Complete },
+               new[] { (Enemy.EnemyType.TownMan1, 10), (Enemy.EnemyType.Policeman1, 10), (Enemy.EnemyType.PoliceHelicopter, 1) }, 8),
+        [5] = (new[] { Event.EventType.DestroyTurrents, Event.EventType.KillSoldiers, Event.EventType.RescueAliens, Event.EventType.DestroyBunker, Event.EventType.DestroyTank, Event.EventType.Level4Complete },
+               new[] { (Enemy.EnemyType.Turrent1, 1), (Enemy.EnemyType.ArmySoldier1, 10), (Enemy.EnemyType.Alien1, 10), (Enemy.EnemyType.Bunker, 1), (Enemy.EnemyType.Tank1, 1) }, 3),
+        [6] = (Array.Empty<Event.EventType>(),
+               new[] { (Enemy.EnemyType.Farmer1, 2), (Enemy.EnemyType.Cow1, 2), (Enemy.EnemyType.PickupTruck, 1), (Enemy.EnemyType.Jock1, 2), (Enemy.EnemyType.Cheerleader1, 2), (Enemy.EnemyType.Mascot1, 1),
+                       (Enemy.EnemyType.Policeman2, 2), (Enemy.EnemyType.TownMan1, 2), (Enemy.EnemyType.PoliceHelicopter, 1), (Enemy.EnemyType.ArmySoldier1, 2), (Enemy.EnemyType.Alien1, 2), (Enemy.EnemyType.Tank1, 1) }, 2),
+    };
+
+    [Fact]
+    public void EachLevelLoadsWithWhatItsObjectivesNeed()
+    {
+        GamePlay.Isolated(() =>
+        {
+            using var game = new GamePlay(receipts: GamePlay.FullGame);
+            game.ToMainMenu();
+            for (int number = 1; number <= 5; number++)
+            {
+                Program.CurrentGameObject.CurrentLevelNumber = number;
+                Program.CurrentGameObject.CurrentGameState = GameObject.GameState.LoadNormalGame;
+                AssertLoaded(game, number);
+                if (number == 1)
+                    Assert.Single(game.Objectives.CurrentWayAreas, w => w.WayAreaEvent == Event.EventType.FlyToBoxes);
+            }
+        });
+        GamePlay.Isolated(() =>
+        {
+            using var game = new GamePlay(receipts: GamePlay.FullGame);
+            game.ToMainMenu();
+            game.Tap(Keys.Down);
+            game.Tap(Keys.A);
+            AssertLoaded(game, 6);
+            Assert.All(game.Enemies, e => Assert.Equal(e.CurrentEnemyType <= Enemy.EnemyType.Cow1 ? Enemy.Status.Active : Enemy.Status.Disabled, e.CurrentStatus));
+        });
+    }
+
+    private static void AssertLoaded(GamePlay game, int number)
+    {
+        var level = Levels[number];
+        game.WaitFor(() => game.State == GameObject.GameState.NormalGame && Program.CurrentGameObject.CurrentLevelNumber == number
+            && game.Objectives.Count == level.Objectives.Length, 60, "level " + number);
+        Assert.Equal(level.Objectives, game.Objectives.Select(e => e.CurrentEvent));
+        foreach (var (type, count) in level.Enemies)
+            Assert.True(game.Enemies.Count(e => e.CurrentEnemyType == type) >= count, $"level {number} needs {count} {type}");
+        Assert.True(game.Level.LevelBlocks.Count(b => b.CurrentBlockType == Block.BlockType.ItemContainer) >= level.LiftableBlocks, $"level {number} needs {level.LiftableBlocks} liftable blocks");
+        Assert.Contains(game.Level.CollissionRectangles, r => r.Top == 1120);
+        Assert.NotNull(game.Level.BackgroundTexture1);
+    }
+
+    /// <summary>The full game's level, loaded as the game loads the next level, with its first objective shown.</summary>
+    private static GamePlay PlayLevel(int number)
+    {
+        var game = new GamePlay(receipts: GamePlay.FullGame);
+        game.ToMainMenu();
+        Program.CurrentGameObject.CurrentLevelNumber = number;
+        Program.CurrentGameObject.CurrentGameState = GameObject.GameState.LoadNormalGame;
+        AssertLoaded(game, number);
+        game.DismissObjective();
+        return game;
+    }
+
+    private static Vector2 Feet(Enemy enemy) => enemy.Position + new Vector2(enemy.Width / 2f, enemy.Height);
+
+    private static Vector2 Bottom(Block block) => block.Position + new Vector2(block.Width / 2f, block.Height);
+
+    [Fact]
+    public void BirdsSplatteredOnTheUfoCompleteTheFarmsFirstObjective() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(2);
+        while (!game.ObjectiveMet)
+        {
+            Enemy bird = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.BlueBird && e.CurrentStatus == Enemy.Status.Active);
+            game.FlyTo(bird.Position.X + bird.Width / 2f, bird.Position.Y + bird.Height / 2f, 10);
+        }
+        game.WaitFor(() => game.Objective == Event.EventType.AbductFiveCows, 5, "the next objective");
+    });
+
+    [Fact]
+    public void ADroppedKegCompletesThePartysFirstObjective() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(3);
+        Block keg = game.Level.LevelBlocks.Single(b => b.BlockID == 7);
+        game.Beam(() => Bottom(keg), () => game.Lifted(keg));
+        game.WaitFor(() => game.Objective == Event.EventType.AbductCheerleaders, 10, "the keg to break");
+    });
+
+    [Fact]
+    public void TenAbductedTownspeopleCompleteTheTownsFirstObjective() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(4);
+        while (game.Objective == Event.EventType.AbductTownspeople)
+        {
+            Enemy person = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.TownMan1 && e.CurrentStatus == Enemy.Status.Active);
+            game.Beam(() => Feet(person), () => person.CurrentStatus != Enemy.Status.Active || game.Objective != Event.EventType.AbductTownspeople);
+        }
+        Assert.Equal(Event.EventType.DoubleAbduction, game.Objective);
+    });
+
+    [Fact]
+    public void RocksDroppedOnTheTurretCompleteTheBasesFirstObjective() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(5);
+        Enemy turret = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.Turrent1);
+        while (!game.ObjectiveMet)
+        {
+            // the rocks lie out of the turret's range, so its shots do not shake the beam
+            Block rock = game.Level.LevelBlocks.First(b => b.CurrentStatus == Block.BlockStatus.Normal);
+            game.Beam(() => Bottom(rock), () => game.Lifted(rock), keep: true);
+            game.FlyTo(rock.Position.X, 300, 30);
+            game.Hold(Keys.LeftShift, true); // turbo: the turret's shots go through the UFO
+            game.FlyTo(turret.Position.X + 200, 300, 60);
+            game.Hold(Keys.LeftShift, false);
+            game.FlyTo(turret.Position.X + turret.Width / 2f, 300, 10);
+            game.Hold(Keys.Space, false);
+            game.WaitFor(() => !rock.IsCaptured && (rock.Speed.Y == 0 || rock.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the rock to land");
+        }
+        Assert.Equal(Enemy.Status.Disabled, turret.CurrentStatus);
+        game.WaitFor(() => game.Objective == Event.EventType.KillSoldiers, 5, "the next objective");
     });
 }

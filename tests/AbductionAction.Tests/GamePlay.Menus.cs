@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.IO.IsolatedStorage;
 using Abduction;
 using Microsoft.Xna.Framework.Input;
@@ -53,6 +56,56 @@ sealed partial class GamePlay
         WaitFor(() => events.MessageBoxCentered, 10, "the objective box");
         Press(Buttons.B);
         WaitFor(() => !events.DisplayMessageBox, 5, "the objective box to close");
+    }
+
+    /// <summary>In a level, flies low to the right past x, rises a little and holds the tractor beam until something is abducted.</summary>
+    public void AbductPast(float x)
+    {
+        var ufo = Field<UFO>("currentUFO");
+        int points = ufo.Points;
+        Hold(Keys.Right, true);
+        Hold(Keys.Down, true);
+        WaitFor(() => ufo.Position.X > x, 20, "the UFO to fly there");
+        Hold(Keys.Right, false);
+        Hold(Keys.Down, false);
+        Hold(Keys.Up, true);
+        Thread.Sleep(200);
+        Hold(Keys.Up, false);
+        Hold(Keys.Space, true);
+        WaitFor(() => ufo.Points > points, 20, "an abduction");
+        Hold(Keys.Space, false);
+    }
+
+    /// <summary>Flies into the rocks of level 1, life after life, until the game is over and asks for initials.</summary>
+    public void CrashUntilGameOver()
+    {
+        Hold(Keys.Right, true);
+        Hold(Keys.Down, true);
+        WaitFor(GameObject.GameState.AddInitials, 120);
+        Hold(Keys.Right, false);
+        Hold(Keys.Down, false);
+    }
+
+    /// <summary>Holds a pad button until the game shows its effect, then lets go (before any held repeat starts).</summary>
+    public void PressUntil(Buttons button, Func<bool> effect, string what)
+    {
+        Hold(button, true);
+        WaitFor(effect, 10, what);
+        Hold(button, false);
+        Frames();
+    }
+
+    /// <summary>The three letters of the initials screen, the chosen one in brackets: "A[B]C".</summary>
+    public static string InitialsShown()
+    {
+        int Field(string name) => (int)typeof(AddInitials).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Program.CurrentAddInitials);
+        string shown = "";
+        for (int slot = 1; slot <= 3; slot++)
+        {
+            string letter = ((char)('A' + Field("initial" + slot) - 1)).ToString();
+            shown += slot == Field("selectedInitial") ? $"[{letter}]" : letter;
+        }
+        return shown;
     }
 
     /// <summary>The lines of one of the game's saves, or null when it has not been written.</summary>

@@ -67,6 +67,8 @@ namespace Abduction
             try
             {
                 Console.WriteLine("Load high scores");
+                this.LocalScoreAttackScores.Clear();
+                this.LocalStoryModeScores.Clear();
 
                 IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
 

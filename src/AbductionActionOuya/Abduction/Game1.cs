@@ -360,7 +360,7 @@ namespace Abduction
 				Program.SoundBank.PlayCue("MenuClick");
 			}
 			
-			if (Program.CurrentGameObject.CurrentOptionMenuOption > GameObject.OptionsMenuOption.TractorBeamSound)
+			if (Program.CurrentGameObject.CurrentOptionMenuOption > GameObject.OptionsMenuOption.EarthlingVoice)
 			{
 			    Program.CurrentGameObject.CurrentOptionMenuOption = GameObject.OptionsMenuOption.SoundEffectVolume;
 			}

@@ -52,8 +52,7 @@ public class GameOverTests
             game.Press(Buttons.DPadDown);
             game.Press(Buttons.A);
             game.WaitFor(GameObject.GameState.MainMenu);
-            game.Pick(Menu.MainMenuOption.HighScores);
-            game.WaitFor(GameObject.GameState.HighScores);
+            game.Pick(Menu.MainMenuOption.HighScores, GameObject.GameState.HighScores);
             game.Press(Buttons.A);
             Assert.False(game.Field<bool>("scoreAttackDisplay"));
             Assert.Equal(("ZCD", points), (Program.CurrentHighScoreObject.LocalStoryModeScores[0].PlayerName, Program.CurrentHighScoreObject.LocalStoryModeScores[0].Score));

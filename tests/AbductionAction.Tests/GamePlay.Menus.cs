@@ -1,27 +1,29 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.IO.IsolatedStorage;
 using Abduction;
 using Microsoft.Xna.Framework.Input;
+using Xunit;
 
 /// <summary>The player's ways through the menus, shared by the menu tests.</summary>
 sealed partial class GamePlay
 {
-    /// <summary>On the main menu, moves down to an item and picks it with the pad's A, which makes the pad the player's.</summary>
-    public void Pick(Menu.MainMenuOption item)
+    /// <summary>On the main menu, moves down to an item, picks it with the pad's A (which makes the pad the player's) and waits for its screen.</summary>
+    public void Pick(Menu.MainMenuOption item, GameObject.GameState screen)
     {
         while (Field<Menu>("currentMenu").CurrentMainMenuOption != item)
             Press(Buttons.DPadDown);
         Press(Buttons.A);
+        WaitFor(screen);
     }
 
     /// <summary>From the main menu into a story level, past its intro fade and its first objective box.</summary>
     public void PlayLevel(int level)
     {
-        Pick(Menu.MainMenuOption.StoryMode);
-        WaitFor(GameObject.GameState.SelectLevel);
+        Pick(Menu.MainMenuOption.StoryMode, GameObject.GameState.SelectLevel);
         for (int card = 1; card <= level; card++)
         {
             WaitFor(() => !Field<bool>("selectMovingRight"), 10, "the level cards");
@@ -39,14 +41,15 @@ sealed partial class GamePlay
         CloseObjectiveBox();
     }
 
-    /// <summary>In a level, pauses with the pad's Start if need be, moves down to an item of the pause menu and picks it with A.</summary>
-    public void PauseAndPick(Menu.InGameMenuOption item)
+    /// <summary>In a level, pauses with the pad's Start if need be, moves down to an item of the pause menu, picks it with A and waits for its screen.</summary>
+    public void PauseAndPick(Menu.InGameMenuOption item, GameObject.GameState screen)
     {
         if (!Program.CurrentGameObject.Paused)
             Press(Buttons.Start);
         while (Field<Menu>("currentMenu").CurrentInGameOption != item)
             Press(Buttons.DPadDown);
         Press(Buttons.A);
+        WaitFor(screen);
     }
 
     /// <summary>Dismisses the objective box with B once it has slid in.</summary>
@@ -72,7 +75,18 @@ sealed partial class GamePlay
         Thread.Sleep(200);
         Hold(Keys.Up, false);
         Hold(Keys.Space, true);
-        WaitFor(() => ufo.Points > points, 20, "an abduction");
+        for (int sweep = 0; ufo.Points == points; sweep++)
+        {
+            // the UFO may have drifted past the earthlings: edge back left a little while the beam is on
+            Assert.True(sweep < 100, $"No abduction; the UFO is at {ufo.Position}");
+            Thread.Sleep(250);
+            if (sweep % 8 == 7)
+            {
+                Hold(Keys.Left, true);
+                Frames(3);
+                Hold(Keys.Left, false);
+            }
+        }
         Hold(Keys.Space, false);
     }
 
@@ -106,6 +120,15 @@ sealed partial class GamePlay
             shown += slot == Field("selectedInitial") ? $"[{letter}]" : letter;
         }
         return shown;
+    }
+
+    /// <summary>Writes one of the game's saves, as an earlier run of the game would have left it.</summary>
+    public static void Save(string file, IEnumerable<string> lines)
+    {
+        IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+        using var writer = new StreamWriter(store.CreateFile(file));
+        foreach (string line in lines)
+            writer.WriteLine(line);
     }
 
     /// <summary>The lines of one of the game's saves, or null when it has not been written.</summary>

@@ -26,39 +26,11 @@ partial class GamePlay
 
     public Event.EventType Objective => Objectives[Objectives.CurrentEvent].CurrentEvent;
 
-    /// <summary>Story mode from the main menu with the pad: level select, level 1's story intro, into the level.</summary>
-    public void StartStory(int levelNumber)
-    {
-        Press(Buttons.A);
-        WaitFor(GameObject.GameState.SelectLevel);
-        for (int level = 1; level < levelNumber; level++)
-        {
-            WaitFor(() => !Field<bool>("selectMovingRight"), 5, "the level cards");
-            Press(Buttons.DPadRight);
-        }
-        WaitFor(() => !Field<bool>("selectMovingRight"), 5, "the level cards");
-        Press(Buttons.A);
-        if (levelNumber == 1)
-        {
-            WaitFor(GameObject.GameState.StoryGameIntro);
-            Press(Buttons.A);
-        }
-        WaitFor(GameObject.GameState.NormalGame, 60);
-    }
-
-    /// <summary>Waits for the objective box to slide in, and dismisses it with B.</summary>
-    public void DismissObjective()
-    {
-        WaitFor(() => Objectives.DisplayMessageBox && Objectives.MessageBoxPosition >= 128, 10, "the objective box");
-        Tap(Keys.B);
-        WaitFor(() => !Objectives.DisplayMessageBox, 5, "the objective box to close");
-    }
-
     /// <summary>Waits until the current objective is the given one, and dismisses its box.</summary>
     public void NextObjective(Event.EventType objective)
     {
         WaitFor(() => Objective == objective, 20, objective.ToString());
-        DismissObjective();
+        CloseObjectiveBox();
     }
 
     /// <summary>Steers the UFO's centre to (x, y) with the arrow keys.</summary>
@@ -96,6 +68,8 @@ partial class GamePlay
         while (!done())
         {
             Vector2 at = target();
+            if (Math.Abs(at.X - (Ufo.Position.X + Ufo.Width / 2f)) > 100)
+                Hold(Keys.Space, false); // what the beam holds would slow the UFO down
             FlyTo(at.X, at.Y - height, 20);
             Hold(Keys.Space, true);
             Thread.Sleep(300);

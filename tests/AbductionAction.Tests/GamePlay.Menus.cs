@@ -57,7 +57,11 @@ sealed partial class GamePlay
     {
         var events = Field<Events>("currentEvents");
         WaitFor(() => events.MessageBoxCentered, 10, "the objective box");
-        Press(Buttons.B);
+        if (Field<UFO>("currentUFO").CurrentPlayerIndex != null)
+            Press(Buttons.B);
+        else
+            Tap(Keys.B); // a keyboard player has no pad of his own
+
         WaitFor(() => !events.DisplayMessageBox, 5, "the objective box to close");
     }
 

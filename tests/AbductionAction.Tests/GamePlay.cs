@@ -57,6 +57,9 @@ sealed unsafe partial class GamePlay : IDisposable
         });
         thread.Start();
         WaitFor(() => Program.CurrentGameObject != null && State == GameObject.GameState.Intro, 120);
+        int index = ((delegate* unmanaged<int, int, int, int, int>)Sdl("SDL_JoystickAttachVirtual"))(1, 6, 15, 1);
+        pad = ((delegate* unmanaged<int, IntPtr>)Sdl("SDL_JoystickOpen"))(index);
+        WaitFor(() => Field<GamePadState>("player1GamePadState").IsConnected, 10, "the virtual pad");
     }
 
     public Game1 Game => Game1.Global;
@@ -105,7 +108,7 @@ sealed unsafe partial class GamePlay : IDisposable
         for (int frame = 0; frame < count; frame++)
         {
             float timer = Field<float>("flashBombTimer");
-            WaitFor(() => Field<float>("flashBombTimer") != timer, 10, "a frame");
+            WaitFor(() => Field<float>("flashBombTimer") != timer || !Running, 10, "a frame");
         }
     }
 
@@ -127,12 +130,6 @@ sealed unsafe partial class GamePlay : IDisposable
 
     public void Hold(Buttons button, bool down)
     {
-        if (pad == IntPtr.Zero)
-        {
-            int index = ((delegate* unmanaged<int, int, int, int, int>)Sdl("SDL_JoystickAttachVirtual"))(1, 6, 15, 1);
-            pad = ((delegate* unmanaged<int, IntPtr>)Sdl("SDL_JoystickOpen"))(index);
-            WaitFor(() => GamePad.GetState(PlayerIndex.One).IsConnected, 10, "the virtual pad");
-        }
         ((delegate* unmanaged<IntPtr, int, byte, int>)Sdl("SDL_JoystickSetVirtualButton"))(pad, SdlButton(button), (byte)(down ? 1 : 0));
     }
 
@@ -143,8 +140,6 @@ sealed unsafe partial class GamePlay : IDisposable
             Game.Exit();
             thread.Join(TimeSpan.FromSeconds(30));
         }
-        if (pad != IntPtr.Zero)
-            ((delegate* unmanaged<int, int>)Sdl("SDL_JoystickDetachVirtual"))(0);
     }
 
     /// <summary>
@@ -168,9 +163,11 @@ sealed unsafe partial class GamePlay : IDisposable
             start.ArgumentList.Add(arg);
         using Process child = Process.Start(start);
         var output = child.StandardOutput.ReadToEndAsync();
-        string errors = child.StandardError.ReadToEnd();
-        Assert.True(child.WaitForExit(300_000), "The scenario did not finish");
-        Assert.True(child.ExitCode == 0, errors + output.Result[Math.Max(0, output.Result.Length - 2000)..]);
+        var errors = child.StandardError.ReadToEndAsync();
+        if (!child.WaitForExit(300_000))
+            child.Kill(true);
+        child.WaitForExit();
+        Assert.True(child.ExitCode == 0, errors.Result + output.Result[Math.Max(0, output.Result.Length - 2000)..]);
     }
 
     public static int Main(string[] args)

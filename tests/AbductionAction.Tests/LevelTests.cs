@@ -10,22 +10,15 @@ using Xunit;
 
 public class LevelTests
 {
-    private static string SavedHighLevel()
-    {
-        IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-        using var reader = new StreamReader(store.OpenFile("HighLevel.sav", FileMode.Open));
-        return reader.ReadToEnd().Trim();
-    }
-
     [Fact]
     public void LevelOneIsPlayedThroughAndUnlocksLevelTwo() => GamePlay.Isolated(() =>
     {
         // in trial levels 1 and 2 are open from the start; the full game unlocks them one by one
         using var game = new GamePlay(receipts: GamePlay.FullGame);
         game.ToMainMenu();
-        game.StartStory(1);
+        game.PlayLevel(1);
 
-        game.NextObjective(Event.EventType.FlyToBoxes);
+        Assert.Equal(Event.EventType.FlyToBoxes, game.Objective);
         Rectangle way = game.Objectives.CurrentWayAreas[0].CollissionRectangle;
         game.FlyTo(way.Center.X, way.Center.Y, 40);
 
@@ -58,7 +51,7 @@ public class LevelTests
         game.WaitFor(() => game.Objectives.EventsComplete, 5, "the level's end");
         game.Tap(Keys.X);
         game.WaitFor(() => game.Log.Contains("HighLevel.sav saved!"), 30, "the level to end");
-        Assert.Equal("2", SavedHighLevel());
+        Assert.Equal(new[] { "2" }, GamePlay.Saved("HighLevel.sav"));
         game.WaitFor(() => game.State == GameObject.GameState.NormalGame && game.Objective == Event.EventType.KillBirds, 60, "level 2");
     });
 
@@ -127,7 +120,7 @@ public class LevelTests
         Program.CurrentGameObject.CurrentLevelNumber = number;
         Program.CurrentGameObject.CurrentGameState = GameObject.GameState.LoadNormalGame;
         AssertLoaded(game, number);
-        game.DismissObjective();
+        game.CloseObjectiveBox();
         return game;
     }
 
@@ -139,11 +132,7 @@ public class LevelTests
     public void BirdsSplatteredOnTheUfoCompleteTheFarmsFirstObjective() => GamePlay.Isolated(() =>
     {
         using GamePlay game = PlayLevel(2);
-        while (!game.ObjectiveMet)
-        {
-            Enemy bird = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.BlueBird && e.CurrentStatus == Enemy.Status.Active);
-            game.FlyTo(bird.Position.X + bird.Width / 2f, bird.Position.Y + bird.Height / 2f, 10);
-        }
+        SplatterBirds(game);
         game.WaitFor(() => game.Objective == Event.EventType.AbductFiveCows, 5, "the next objective");
     });
 
@@ -160,12 +149,8 @@ public class LevelTests
     public void TenAbductedTownspeopleCompleteTheTownsFirstObjective() => GamePlay.Isolated(() =>
     {
         using GamePlay game = PlayLevel(4);
-        while (game.Objective == Event.EventType.AbductTownspeople)
-        {
-            Enemy person = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.TownMan1 && e.CurrentStatus == Enemy.Status.Active);
-            game.Beam(() => Feet(person), () => person.CurrentStatus != Enemy.Status.Active || game.Objective != Event.EventType.AbductTownspeople);
-        }
-        Assert.Equal(Event.EventType.DoubleAbduction, game.Objective);
+        Abduct(game, Enemy.EnemyType.TownMan1);
+        game.WaitFor(() => game.Objective == Event.EventType.DoubleAbduction, 5, "the next objective");
     });
 
     [Fact]
@@ -176,7 +161,7 @@ public class LevelTests
         while (!game.ObjectiveMet)
         {
             // the rocks lie out of the turret's range, so its shots do not shake the beam
-            Block rock = game.Level.LevelBlocks.First(b => b.CurrentStatus == Block.BlockStatus.Normal);
+            Block rock = game.Level.LevelBlocks.Where(b => b.CurrentStatus == Block.BlockStatus.Normal).MaxBy(b => b.Position.X);
             game.Beam(() => Bottom(rock), () => game.Lifted(rock), keep: true);
             game.FlyTo(rock.Position.X, 300, 30);
             game.Hold(Keys.LeftShift, true); // turbo: the turret's shots go through the UFO
@@ -189,4 +174,45 @@ public class LevelTests
         Assert.Equal(Enemy.Status.Disabled, turret.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.KillSoldiers, 5, "the next objective");
     });
+
+    [Fact]
+    public void InTrialLevelSelectOpensLevelsOneAndTwoAndRefusesTheRest() => GamePlay.Isolated(() =>
+    {
+        using var game = new GamePlay();
+        game.ToMainMenu();
+        game.Pick(Menu.MainMenuOption.StoryMode, GameObject.GameState.SelectLevel);
+        for (int card = 1; card <= 3; card++)
+        {
+            game.WaitFor(() => !game.Field<bool>("selectMovingRight"), 10, "the level cards");
+            if (card < 3)
+                game.Press(Buttons.DPadRight);
+        }
+        game.Press(Buttons.A);
+        game.Frames(10);
+        Assert.Equal((GameObject.GameState.SelectLevel, 3), (game.State, Program.CurrentGameObject.CurrentLevelNumber));
+
+        game.Press(Buttons.DPadLeft);
+        game.WaitFor(() => !game.Field<bool>("selectMovingLeft"), 10, "the level cards");
+        game.Press(Buttons.A);
+        game.WaitFor(() => game.State == GameObject.GameState.NormalGame && game.Objective == Event.EventType.KillBirds, 60, "level 2");
+    });
+
+    private static void SplatterBirds(GamePlay game)
+    {
+        while (!game.ObjectiveMet)
+        {
+            Enemy bird = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.BlueBird && e.CurrentStatus == Enemy.Status.Active);
+            game.FlyTo(bird.Position.X + bird.Width / 2f, bird.Position.Y + bird.Height / 2f, 10);
+        }
+    }
+
+    /// <summary>Beams up earthlings of a kind, one after another, until the objective is met.</summary>
+    private static void Abduct(GamePlay game, Enemy.EnemyType kind)
+    {
+        while (!game.ObjectiveMet)
+        {
+            Enemy earthling = game.Enemies.First(e => e.CurrentEnemyType == kind && e.CurrentStatus == Enemy.Status.Active);
+            game.Beam(() => Feet(earthling), () => earthling.CurrentStatus != Enemy.Status.Active || game.ObjectiveMet);
+        }
+    }
 }

@@ -31,6 +31,21 @@ public class GameOverTests
     });
 
     [Fact]
+    public void ScoreAttackEndsWithItsOnlyLifeAndAsksForInitials() => GamePlay.Isolated(() =>
+    {
+        using var game = new GamePlay(receipts: GamePlay.FullGame);
+        game.ToMainMenu();
+        game.Pick(Menu.MainMenuOption.ScoreAttack, GameObject.GameState.NormalGame);
+        Assert.Equal((6, 0), (Program.CurrentGameObject.CurrentLevelNumber, game.Ufo.Lives));
+        game.WaitFor(() => game.Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
+
+        game.CrashUntilGameOver();
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.NormalGame);
+        Assert.Equal(UFO.Status.GameOver, game.Ufo.CurrentStatus);
+    });
+
+    [Fact]
     public void InitialsChosenOnThePadAreSavedAndListedUnderHighScoresAlsoAfterARestart()
     {
         GamePlay.Isolated(() =>

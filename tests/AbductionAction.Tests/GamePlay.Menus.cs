@@ -126,11 +126,13 @@ sealed partial class GamePlay
         return shown;
     }
 
+    /// <summary>Where the game keeps its saves (IsolatedStorage of the program that runs it).</summary>
+    public static IsolatedStorageFile Store => IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+
     /// <summary>Writes one of the game's saves, as an earlier run of the game would have left it.</summary>
     public static void Save(string file, IEnumerable<string> lines)
     {
-        IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-        using var writer = new StreamWriter(store.CreateFile(file));
+        using var writer = new StreamWriter(Store.CreateFile(file));
         foreach (string line in lines)
             writer.WriteLine(line);
     }
@@ -138,10 +140,9 @@ sealed partial class GamePlay
     /// <summary>The lines of one of the game's saves, or null when it has not been written.</summary>
     public static string[] Saved(string file)
     {
-        IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-        if (!store.FileExists(file))
+        if (!Store.FileExists(file))
             return null;
-        using var reader = new StreamReader(store.OpenFile(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+        using var reader = new StreamReader(Store.OpenFile(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
         return reader.ReadToEnd().Split('\n', System.StringSplitOptions.RemoveEmptyEntries | System.StringSplitOptions.TrimEntries);
     }
 }

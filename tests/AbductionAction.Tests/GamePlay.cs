@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.IO.IsolatedStorage;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -40,9 +39,8 @@ sealed unsafe partial class GamePlay : IDisposable
     {
         if (freshSaves)
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-            foreach (string file in store.GetFileNames("*"))
-                store.DeleteFile(file);
+            foreach (string file in Store.GetFileNames("*"))
+                Store.DeleteFile(file);
         }
         foreach (string receipt in receipts)
             OuyaFacade.Instance.RecordReceipt(receipt);

@@ -33,6 +33,24 @@ partial class GamePlay
         CloseObjectiveBox();
     }
 
+    /// <summary>
+    /// Marks each objective left in the level as met, as the game's own check would, and dismisses each next box,
+    /// until the level's last objective is done and X may fly off (level 1's objectives, and the first of each later level, are met in play in their own tests).
+    /// </summary>
+    public void MeetObjectives()
+    {
+        var clock = Stopwatch.StartNew();
+        while (!Objectives.EventsComplete || Objectives.DisplayMessageBox)
+        {
+            if (Objectives.DisplayMessageBox)
+                CloseObjectiveBox();
+            else
+                Objectives[Objectives.CurrentEvent].EventComplete = true;
+            Frames();
+            Assert.True(clock.Elapsed.TotalSeconds < 60, $"The level did not end; its objective is {Objective}");
+        }
+    }
+
     /// <summary>Steers the UFO's centre to (x, y) with the arrow keys.</summary>
     public void FlyTo(float x, float y, float near = 25)
     {

@@ -36,7 +36,13 @@ sealed partial class GamePlay
             WaitFor(GameObject.GameState.StoryGameIntro);
             Press(Buttons.A);
         }
-        WaitFor(GameObject.GameState.NormalGame, 60);
+        LevelBegins(level);
+    }
+
+    /// <summary>Waits for a story level to be loaded and its intro faded, and dismisses its first objective box.</summary>
+    public void LevelBegins(int level)
+    {
+        WaitFor(() => State == GameObject.GameState.NormalGame && Program.CurrentGameObject.CurrentLevelNumber == level, 60, "level " + level);
         WaitFor(() => Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
         CloseObjectiveBox();
     }

@@ -53,6 +53,70 @@ public class LevelTests
         game.WaitFor(() => game.State == GameObject.GameState.NormalGame && game.Objective == Event.EventType.KillBirds, 60, "level 2");
     });
 
+    [Fact]
+    public void InTrialTheStoryEndsAfterLevelTwoWithInitialsThenBuyNow() => GamePlay.Isolated(() =>
+    {
+        using var game = new GamePlay();
+        game.ToMainMenu();
+        game.PlayLevel(2);
+        game.MeetObjectives();
+        game.Tap(Keys.X);
+        game.WaitFor(GameObject.GameState.AddInitials, 30);
+        Assert.Equal(AddInitials.AddFrom.TrialOver, Program.CurrentAddInitials.AddFromLocation);
+        Assert.Equal(new[] { "3" }, GamePlay.Saved("HighLevel.sav"));
+
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.BuyNowStart);
+        Assert.Single(GamePlay.Saved("HighScores.sav"));
+        Assert.True(Program.IsTrial);
+    });
+
+    [Fact]
+    public void TheFullGameGoesFromLevelThreeToTheEndingCreditsThanksAndInitials() => GamePlay.Isolated(() =>
+    {
+        foreach (string file in GamePlay.Store.GetFileNames("*"))
+            GamePlay.Store.DeleteFile(file);
+        GamePlay.Save("HighLevel.sav", new[] { "3" }); // a buyer who has finished level 2
+        using var game = new GamePlay(freshSaves: false, GamePlay.FullGame);
+        game.ToMainMenu();
+        game.PlayLevel(3);
+        for (int level = 3; level <= 5; level++)
+        {
+            game.MeetObjectives();
+            game.Tap(Keys.X);
+            if (level < 5)
+                game.LevelBegins(level + 1);
+        }
+        game.WaitFor(GameObject.GameState.Ending, 30);
+        Assert.Equal(new[] { "5" }, GamePlay.Saved("HighLevel.sav"));
+
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.EndingCredits);
+        game.WaitFor(GameObject.GameState.ThanksForPlaying, 45);
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.AddInitials);
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.MainMenu);
+        Assert.Single(GamePlay.Saved("HighScores.sav"));
+    });
+
+    [Fact]
+    public void ScoreAttackMovesOnToThePickupTruckOnceTwentyOnePeopleAreTaken() => GamePlay.Isolated(() =>
+    {
+        using var game = new GamePlay(receipts: GamePlay.FullGame);
+        game.ToMainMenu();
+        game.Pick(Menu.MainMenuOption.ScoreAttack, GameObject.GameState.NormalGame);
+        game.WaitFor(() => game.Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
+        Enemy truck = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
+        Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
+
+        game.Ufo.AbductionCounter = 41; // twenty people and a half taken already: the next abduction makes 21
+        Enemy cow = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.Cow1 && e.CurrentStatus == Enemy.Status.Active);
+        game.Beam(() => Feet(cow), () => cow.CurrentStatus != Enemy.Status.Active);
+        game.WaitFor(() => Program.CurrentGameObject.CurrentScoreAttackGameState == GameObject.ScoreAttackGameState.PickupTruck, 5, "the pickup-truck wave");
+        Assert.Equal(Enemy.Status.Active, truck.CurrentStatus);
+    });
+
     private static readonly Dictionary<int, (Event.EventType[] Objectives, (Enemy.EnemyType Type, int Count)[] Enemies, int LiftableBlocks)> Levels = new()
     {
         [1] = (new[] { Event.EventType.FlyToBoxes, Event.EventType.UseTurbo, Event.EventType.PickUpRocks, Event.EventType.PickUpAliens, Event.EventType.FlashBomb, Event.EventType.TutorialComplete },

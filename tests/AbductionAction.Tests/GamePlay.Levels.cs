@@ -35,12 +35,14 @@ partial class GamePlay
 
     /// <summary>
     /// Marks each objective left in the level as met, as the game's own check would, and dismisses each next box,
-    /// until the level's last objective is done and X may fly off (level 1's objectives, and the first of each later level, are met in play in their own tests).
+    /// until the given objective is the current one, or else until the level's last objective is done and X may fly off
+    /// (level 1's objectives, and the first of each later level, are met in play in their own tests).
     /// </summary>
-    public void MeetObjectives()
+    public void MeetObjectives(Event.EventType? until = null)
     {
+        Func<bool> reached = until == null ? () => Objectives.EventsComplete : () => Objective == until;
         var clock = Stopwatch.StartNew();
-        while (!Objectives.EventsComplete || Objectives.DisplayMessageBox)
+        while (!reached() || Objectives.DisplayMessageBox)
         {
             if (Objectives.DisplayMessageBox)
                 CloseObjectiveBox();

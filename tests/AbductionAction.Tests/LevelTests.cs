@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using Abduction;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -196,6 +198,44 @@ public class LevelTests
         using GamePlay game = PlayLevel(2);
         SplatterBirds(game);
         game.WaitFor(() => game.Objective == Event.EventType.AbductFiveCows, 5, "the next objective");
+    });
+
+    [Fact]
+    public void HayDroppedOnThePickupTruckDestroysItAndEndsTheFarm() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(2);
+        game.MeetObjectives(until: Event.EventType.KillFiveFarmers);
+        game.Ufo.SoldierKillCounter = 5; // the fifth farmer killed: the game's own check sends the truck in
+        game.NextObjective(Event.EventType.PickupTruckAttack);
+        Enemy truck = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
+        float TruckX() => truck.Position.X + truck.Width / 2f;
+        for (int drop = 0; !game.ObjectiveMet; drop++)
+        {
+            Assert.True(drop < 8, $"The truck still stands with {truck.Health} HP");
+            if (!game.Level.LevelBlocks.Any(b => b.CurrentStatus == Block.BlockStatus.Normal))
+            {
+                game.FlyTo(3200, 200, 60); // broken hay comes back once the UFO is far from where it lay
+                game.WaitFor(() => game.Level.LevelBlocks.Any(b => b.CurrentStatus == Block.BlockStatus.Normal), 30, "the hay to come back");
+            }
+            Block hay = game.Level.LevelBlocks.Where(b => b.CurrentStatus == Block.BlockStatus.Normal).MinBy(b => b.Position.X);
+            game.FlyTo(Bottom(hay).X, 300, 40);
+            game.WaitFor(() => Math.Abs(TruckX() - hay.Position.X) > 1500, 40, "the truck to drive off"); // its shots would shake the beam
+            game.Beam(() => Bottom(hay), () => game.Lifted(hay), keep: true);
+            game.FlyTo(Bottom(hay).X, 200, 40);
+
+            // wait high up ahead of the truck, and let go as it comes under the hay's fall
+            var clock = Stopwatch.StartNew();
+            float x = TruckX();
+            Thread.Sleep(100);
+            float speed = (TruckX() - x) / (float)clock.Elapsed.TotalSeconds, ahead = TruckX() + Math.Sign(speed) * 900;
+            game.FlyTo(ahead, 200, 20);
+            float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity);
+            game.WaitFor(() => Math.Abs(TruckX() + speed * fall - Bottom(hay).X) < 20 || Math.Sign(TruckX() - ahead) == Math.Sign(speed), 20, "the truck to come");
+            game.Hold(Keys.Space, false);
+            game.WaitFor(() => !hay.IsCaptured && (hay.Speed.Y == 0 || hay.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the hay to land");
+        }
+        Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
+        game.WaitFor(() => game.Objective == Event.EventType.Level1Complete, 5, "the farm's end");
     });
 
     [Fact]

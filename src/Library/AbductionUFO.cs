@@ -924,6 +924,7 @@ namespace Abduction
                         System.Console.WriteLine("Game over - Save high scores.");
 
                         Program.CurrentGameObject.CurrentGameState = GameObject.GameState.AddInitials;
+                        Program.CurrentAddInitials.AddFromLocation = AddInitials.AddFrom.GameOver;
                     }
 
                     break;

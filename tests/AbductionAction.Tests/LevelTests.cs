@@ -56,11 +56,14 @@ public class LevelTests
     });
 
     [Fact]
-    public void InTrialTheStoryEndsAfterLevelTwoWithInitialsThenBuyNow() => GamePlay.Isolated(() =>
+    public void InTrialTheStoryEndsAfterLevelTwoWithInitialsThenBuyNowAndPlayGoesOnFromTheMainMenu() => GamePlay.Isolated(() =>
     {
         using var game = new GamePlay();
         game.ToMainMenu();
         game.PlayLevel(2);
+        game.PauseAndPick(Menu.InGameMenuOption.Awardments, GameObject.GameState.Awardments);
+        game.Press(Buttons.B);
+        game.PauseAndPick(Menu.InGameMenuOption.Resume, GameObject.GameState.NormalGame);
         game.MeetObjectives();
         game.Tap(Keys.X);
         game.WaitFor(GameObject.GameState.AddInitials, 30);
@@ -71,6 +74,18 @@ public class LevelTests
         game.WaitFor(GameObject.GameState.BuyNowStart);
         Assert.Single(GamePlay.Saved("HighScores.sav"));
         Assert.True(Program.IsTrial);
+
+        // playing on in trial: the credits go back to the main menu, not into the finished level, and a game over asks for initials, then offers the game-over menu
+        game.Press(Buttons.B);
+        game.WaitFor(GameObject.GameState.MainMenu);
+        game.Pick(Menu.MainMenuOption.Credits, GameObject.GameState.Credits);
+        game.Press(Buttons.B);
+        game.WaitFor(GameObject.GameState.MainMenu);
+        game.PlayLevel(1);
+        game.CrashUntilGameOver();
+        game.Press(Buttons.A);
+        game.WaitFor(GameObject.GameState.NormalGame);
+        Assert.Equal(UFO.Status.GameOver, game.Ufo.CurrentStatus);
     });
 
     [Fact]

@@ -271,6 +271,7 @@ namespace Abduction {
                         if (Program.IsTrial && Program.CurrentGameObject.CurrentLevelNumber > 2) {
                             Program.CurrentGameObject.CurrentGameState = GameObject.GameState.AddInitials;
                             Program.CurrentAddInitials.AddFromLocation = AddInitials.AddFrom.TrialOver;
+                            inGame = false;
                         } else {
                             Program.CurrentGameObject.CurrentGameState = GameObject.GameState.PreloadNormalGame;
                         }

@@ -37,7 +37,7 @@ public class GameOverTests
         game.ToMainMenu();
         game.Pick(Menu.MainMenuOption.ScoreAttack, GameObject.GameState.NormalGame);
         Assert.Equal((6, 0), (Program.CurrentGameObject.CurrentLevelNumber, game.Ufo.Lives));
-        game.WaitFor(() => game.Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
+        game.LevelIntroFaded();
 
         game.CrashUntilGameOver();
         game.Press(Buttons.A);

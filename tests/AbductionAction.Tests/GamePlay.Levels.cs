@@ -53,6 +53,13 @@ partial class GamePlay
         }
     }
 
+    /// <summary>Lets go of the beam and waits for the block it held to land or break.</summary>
+    public void Drop(Block block)
+    {
+        Hold(Keys.Space, false);
+        WaitFor(() => !block.IsCaptured && (block.Speed.Y == 0 || block.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the block to land");
+    }
+
     /// <summary>Steers the UFO's centre to (x, y) with the arrow keys.</summary>
     public void FlyTo(float x, float y, float near = 25)
     {

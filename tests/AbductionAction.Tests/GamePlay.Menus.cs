@@ -23,13 +23,7 @@ sealed partial class GamePlay
     /// <summary>From the main menu into a story level, past its intro fade and its first objective box.</summary>
     public void PlayLevel(int level)
     {
-        Pick(Menu.MainMenuOption.StoryMode, GameObject.GameState.SelectLevel);
-        for (int card = 1; card <= level; card++)
-        {
-            WaitFor(() => !Field<bool>("selectMovingRight"), 10, "the level cards");
-            if (card < level)
-                Press(Buttons.DPadRight);
-        }
+        ToLevelCard(level);
         Press(Buttons.A);
         if (level == 1)
         {
@@ -39,12 +33,30 @@ sealed partial class GamePlay
         LevelBegins(level);
     }
 
+    /// <summary>From the main menu into story mode's level select, moved right to a level's card.</summary>
+    public void ToLevelCard(int level)
+    {
+        Pick(Menu.MainMenuOption.StoryMode, GameObject.GameState.SelectLevel);
+        for (int card = 1; card <= level; card++)
+        {
+            WaitFor(() => !Field<bool>("selectMovingRight"), 10, "the level cards");
+            if (card < level)
+                Press(Buttons.DPadRight);
+        }
+    }
+
     /// <summary>Waits for a story level to be loaded and its intro faded, and dismisses its first objective box.</summary>
     public void LevelBegins(int level)
     {
         WaitFor(() => State == GameObject.GameState.NormalGame && Program.CurrentGameObject.CurrentLevelNumber == level, 60, "level " + level);
-        WaitFor(() => Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
+        LevelIntroFaded();
         CloseObjectiveBox();
+    }
+
+    /// <summary>Waits for a level's intro fade to end.</summary>
+    public void LevelIntroFaded()
+    {
+        WaitFor(() => Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
     }
 
     /// <summary>In a level, pauses with the pad's Start if need be, moves down to an item of the pause menu, picks it with A and waits for its screen.</summary>
@@ -134,6 +146,13 @@ sealed partial class GamePlay
 
     /// <summary>Where the game keeps its saves (IsolatedStorage of the program that runs it).</summary>
     public static IsolatedStorageFile Store => IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+
+    /// <summary>Deletes every save, as on a console the game has never run on.</summary>
+    public static void ClearSaves()
+    {
+        foreach (string file in Store.GetFileNames("*"))
+            Store.DeleteFile(file);
+    }
 
     /// <summary>Writes one of the game's saves, as an earlier run of the game would have left it.</summary>
     public static void Save(string file, IEnumerable<string> lines)

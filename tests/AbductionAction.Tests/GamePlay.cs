@@ -38,10 +38,7 @@ sealed unsafe partial class GamePlay : IDisposable
     public GamePlay(bool freshSaves = true, params string[] receipts)
     {
         if (freshSaves)
-        {
-            foreach (string file in Store.GetFileNames("*"))
-                Store.DeleteFile(file);
-        }
+            ClearSaves();
         foreach (string receipt in receipts)
             OuyaFacade.Instance.RecordReceipt(receipt);
 

@@ -91,8 +91,7 @@ public class LevelTests
     [Fact]
     public void TheFullGameGoesFromLevelThreeToTheEndingCreditsThanksAndInitials() => GamePlay.Isolated(() =>
     {
-        foreach (string file in GamePlay.Store.GetFileNames("*"))
-            GamePlay.Store.DeleteFile(file);
+        GamePlay.ClearSaves();
         GamePlay.Save("HighLevel.sav", new[] { "3" }); // a buyer who has finished level 2
         using var game = new GamePlay(freshSaves: false, GamePlay.FullGame);
         game.ToMainMenu();
@@ -123,7 +122,7 @@ public class LevelTests
         using var game = new GamePlay(receipts: GamePlay.FullGame);
         game.ToMainMenu();
         game.Pick(Menu.MainMenuOption.ScoreAttack, GameObject.GameState.NormalGame);
-        game.WaitFor(() => game.Field<float>("normalLevelIntroFade") <= 0, 10, "the level intro");
+        game.LevelIntroFaded();
         Enemy truck = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
         Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
 
@@ -246,8 +245,7 @@ public class LevelTests
             game.FlyTo(ahead, 200, 20);
             float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity);
             game.WaitFor(() => Math.Abs(TruckX() + speed * fall - Bottom(hay).X) < 20 || Math.Sign(TruckX() - ahead) == Math.Sign(speed), 20, "the truck to come");
-            game.Hold(Keys.Space, false);
-            game.WaitFor(() => !hay.IsCaptured && (hay.Speed.Y == 0 || hay.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the hay to land");
+            game.Drop(hay);
         }
         Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.Level1Complete, 5, "the farm's end");
@@ -285,8 +283,7 @@ public class LevelTests
             game.FlyTo(turret.Position.X + 200, 300, 60);
             game.Hold(Keys.LeftShift, false);
             game.FlyTo(turret.Position.X + turret.Width / 2f, 300, 10);
-            game.Hold(Keys.Space, false);
-            game.WaitFor(() => !rock.IsCaptured && (rock.Speed.Y == 0 || rock.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the rock to land");
+            game.Drop(rock);
         }
         Assert.Equal(Enemy.Status.Disabled, turret.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.KillSoldiers, 5, "the next objective");
@@ -297,13 +294,7 @@ public class LevelTests
     {
         using var game = new GamePlay();
         game.ToMainMenu();
-        game.Pick(Menu.MainMenuOption.StoryMode, GameObject.GameState.SelectLevel);
-        for (int card = 1; card <= 3; card++)
-        {
-            game.WaitFor(() => !game.Field<bool>("selectMovingRight"), 10, "the level cards");
-            if (card < 3)
-                game.Press(Buttons.DPadRight);
-        }
+        game.ToLevelCard(3);
         game.Press(Buttons.A);
         game.Frames(10);
         Assert.Equal((GameObject.GameState.SelectLevel, 3), (game.State, Program.CurrentGameObject.CurrentLevelNumber));

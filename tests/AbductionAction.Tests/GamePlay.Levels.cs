@@ -60,9 +60,11 @@ partial class GamePlay
         WaitFor(() => !block.IsCaptured && (block.Speed.Y == 0 || block.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the block to land");
     }
 
-    /// <summary>Steers the UFO's centre to (x, y) with the arrow keys.</summary>
+    /// <summary>Steers the UFO's centre to (x, y) with the arrow keys, or as near as the level's borders let it come.</summary>
     public void FlyTo(float x, float y, float near = 25)
     {
+        x = Math.Clamp(x, Ufo.MinXPosition + Ufo.Width / 2f, Ufo.MaxXPosition + Ufo.Width / 2f);
+        y = Math.Clamp(y, Ufo.MinYPosition + Ufo.Height / 2f, Ufo.MaxYPosition + Ufo.Height / 2f);
         var clock = Stopwatch.StartNew();
         Keys[] held = Array.Empty<Keys>();
         while (true)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using Abduction;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -237,14 +236,17 @@ public class LevelTests
             game.Beam(() => Bottom(hay), () => game.Lifted(hay), keep: true);
             game.FlyTo(Bottom(hay).X, 200, 40);
 
-            // wait high up ahead of the truck, and let go as it comes under the hay's fall
+            // wait high up ahead of the truck, as near as the UFO can fly (at the level's ends the truck drives off beyond its reach and turns back),
+            // fly ahead again while the truck is too near for the hay's fall or has passed, and let go as it comes under the hay's fall
+            float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity), lead = truck.Speed.X * fall + 20;
+            float ToGo() => (Bottom(hay).X - TruckX()) * truck.CurrentDirection.X; // how far the truck drives before it is under the hay
             var clock = Stopwatch.StartNew();
-            float x = TruckX();
-            Thread.Sleep(100);
-            float speed = (TruckX() - x) / (float)clock.Elapsed.TotalSeconds, ahead = TruckX() + Math.Sign(speed) * 900;
-            game.FlyTo(ahead, 200, 20);
-            float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity);
-            game.WaitFor(() => Math.Abs(TruckX() + speed * fall - Bottom(hay).X) < 20 || Math.Sign(TruckX() - ahead) == Math.Sign(speed), 20, "the truck to come");
+            while (ToGo() < lead || ToGo() > 1200) // its shots at the UFO would shake the beam: let it come no more than 1200 px
+            {
+                game.FlyTo(TruckX() + truck.CurrentDirection.X * 900, 200, 20);
+                Assert.True(clock.Elapsed.TotalSeconds < 60, $"The UFO did not get ahead of the truck; it is at {TruckX()}");
+            }
+            game.WaitFor(() => ToGo() < lead, 20, "the truck to come");
             game.Drop(hay);
         }
         Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);

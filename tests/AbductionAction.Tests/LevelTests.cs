@@ -275,21 +275,50 @@ public class LevelTests
     {
         using GamePlay game = PlayLevel(5);
         Enemy turret = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.Turrent1);
-        while (!game.ObjectiveMet)
+        // the turret fires at a UFO within 800 px of it, which would shake the beam; the rocks lie out of its range, but one that misses
+        // lies in its fire, and one that hits breaks and comes back where it lay once the UFO is far from there
+        bool OutOfFire(Block rock) => rock.CurrentStatus == Block.BlockStatus.Normal && Math.Abs(Bottom(rock).X - turret.Position.X) > 1000;
+        for (int drop = 0; !game.ObjectiveMet; drop++)
         {
-            // the rocks lie out of the turret's range, so its shots do not shake the beam
-            Block rock = game.Level.LevelBlocks.Where(b => b.CurrentStatus == Block.BlockStatus.Normal).MaxBy(b => b.Position.X);
-            game.Beam(() => Bottom(rock), () => game.Lifted(rock), keep: true);
-            game.FlyTo(rock.Position.X, 300, 30);
-            game.Hold(Keys.LeftShift, true); // turbo: the turret's shots go through the UFO
-            game.FlyTo(turret.Position.X + 200, 300, 60);
-            game.Hold(Keys.LeftShift, false);
-            game.FlyTo(turret.Position.X + turret.Width / 2f, 300, 10);
-            game.Drop(rock);
+            Assert.True(drop < 8, $"The turret still stands with {turret.Health} HP");
+            if (!game.Level.LevelBlocks.Any(OutOfFire))
+            {
+                game.FlyTo(6400, 300, 60);
+                game.WaitFor(() => game.Level.LevelBlocks.Any(OutOfFire), 30, "a rock to come back");
+            }
+            DropOnTurret(game, turret, game.Level.LevelBlocks.Where(OutOfFire).MaxBy(b => b.Position.X));
         }
         Assert.Equal(Enemy.Status.Disabled, turret.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.KillSoldiers, 5, "the next objective");
     });
+
+    [Fact]
+    public void ARockBrokenOnTheStandingTurretComesBackWhereItLay() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(5);
+        Enemy turret = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.Turrent1);
+        Block rock = game.Level.LevelBlocks.MaxBy(b => b.Position.X);
+        Vector2 lay = rock.Position;
+        DropOnTurret(game, turret, rock);
+        Assert.Equal((Block.BlockStatus.Destroyed, Enemy.Status.Active), (rock.CurrentStatus, turret.CurrentStatus));
+        game.FlyTo(6400, 300, 60); // far from where it lay
+        game.WaitFor(() => rock.CurrentStatus == Block.BlockStatus.Normal, 30, "the rock to come back");
+        Assert.Equal(lay, rock.Position);
+    });
+
+    /// <summary>Beams up a rock, lets it fall on the turret from high up, and waits out of the turret's aim for it to land or break.</summary>
+    private static void DropOnTurret(GamePlay game, Enemy turret, Block rock)
+    {
+        game.Beam(() => Bottom(rock), () => game.Lifted(rock), keep: true);
+        game.FlyTo(Bottom(rock).X, 300, 30);
+        // at full speed its aimed shots fall behind the UFO (with turbo the beam would lose the rock); it lets go as it stops, the rock over the turret
+        float held = Bottom(rock).X - (game.Ufo.Position.X + game.Ufo.Width / 2f);
+        game.FlyTo(turret.Position.X + turret.Width / 2f - held, 300, 20);
+        game.Hold(Keys.Space, false);
+        game.Frames(2); // the rock keeps the UFO's speed as it falls
+        game.FlyTo(turret.Position.X + 1000, 300, 60);
+        game.Drop(rock);
+    }
 
     [Fact]
     public void InTrialLevelSelectOpensLevelsOneAndTwoAndRefusesTheRest() => GamePlay.Isolated(() =>

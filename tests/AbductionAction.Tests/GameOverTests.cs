@@ -54,8 +54,8 @@ public class GameOverTests
             game.ToMainMenu();
             game.PlayLevel(1);
             game.AbductPast(1150);
-            int points = game.Field<UFO>("currentUFO").Points;
             game.CrashUntilGameOver();
+            int points = game.Field<UFO>("currentUFO").Points; // the score at game over (what the beam let go of may still have scored)
 
             // ABC: the first letter up to Z, the second down to C, then left round to the third, down to D
             foreach (var (button, shown) in new[] { (Buttons.DPadUp, "[Z]BC"), (Buttons.DPadRight, "Z[B]C"), (Buttons.DPadDown, "Z[C]C"), (Buttons.DPadLeft, "[Z]CC"), (Buttons.DPadLeft, "ZC[C]"), (Buttons.DPadDown, "ZC[D]") })

@@ -21,8 +21,16 @@ partial class GamePlay
     /// <summary>Whether a lifted block has risen to the UFO.</summary>
     public bool Lifted(Block block) => block.IsCaptured && block.Position.Y < Ufo.Position.Y + Ufo.Height + 60;
 
-    /// <summary>Whether the current objective is met (the next one follows a second later).</summary>
-    public bool ObjectiveMet => Objectives[Objectives.CurrentEvent].EventComplete;
+    /// <summary>
+    /// Plays a step again and again until the current objective is met. The game moves on to the next objective a second
+    /// after, and shows its box, so the step is handed the objective's own check to stop on.
+    /// </summary>
+    public void PlayUntilMet(Action<Func<bool>> step)
+    {
+        Event objective = Objectives[Objectives.CurrentEvent];
+        while (!objective.EventComplete)
+            step(() => objective.EventComplete);
+    }
 
     public Event.EventType Objective => Objectives[Objectives.CurrentEvent].CurrentEvent;
 
@@ -60,14 +68,17 @@ partial class GamePlay
         WaitFor(() => !block.IsCaptured && (block.Speed.Y == 0 || block.CurrentStatus == Block.BlockStatus.Destroyed), 10, "the block to land");
     }
 
-    /// <summary>Steers the UFO's centre to (x, y) with the arrow keys, or as near as the level's borders let it come.</summary>
+    /// <summary>
+    /// Steers the UFO's centre to (x, y) with the arrow keys, or as near as the level's borders let it come;
+    /// stops when an objective's box comes up, as the box holds the UFO still.
+    /// </summary>
     public void FlyTo(float x, float y, float near = 25)
     {
         x = Math.Clamp(x, Ufo.MinXPosition + Ufo.Width / 2f, Ufo.MaxXPosition + Ufo.Width / 2f);
         y = Math.Clamp(y, Ufo.MinYPosition + Ufo.Height / 2f, Ufo.MaxYPosition + Ufo.Height / 2f);
         var clock = Stopwatch.StartNew();
         Keys[] held = Array.Empty<Keys>();
-        while (true)
+        while (!Objectives.DisplayMessageBox)
         {
             Vector2 centre = Ufo.Position + new Vector2(Ufo.Width / 2f, Ufo.Height / 2f);
             Vector2 speed = Ufo.Speed;

@@ -33,11 +33,11 @@ public class LevelTests
             game.Beam(() => rock.Position + new Vector2(rock.Width / 2f, rock.Height), () => rock.IsCaptured);
 
         game.NextObjective(Event.EventType.PickUpAliens);
-        while (game.Objective == Event.EventType.PickUpAliens && game.Ufo.AbductionCounter < 5)
+        game.PlayUntilMet(met =>
         {
             Enemy alien = game.Enemies.First(e => e.CurrentStatus == Enemy.Status.Active);
-            game.Beam(() => alien.Position + new Vector2(alien.Width / 2f, alien.Height), () => alien.CurrentStatus != Enemy.Status.Active);
-        }
+            game.Beam(() => alien.Position + new Vector2(alien.Width / 2f, alien.Height), () => alien.CurrentStatus != Enemy.Status.Active || met());
+        });
 
         game.NextObjective(Event.EventType.FlashBomb);
         game.FlyTo(3600, 700, 100); // far enough for the abducted aliens to come back
@@ -222,9 +222,10 @@ public class LevelTests
         game.NextObjective(Event.EventType.PickupTruckAttack);
         Enemy truck = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
         float TruckX() => truck.Position.X + truck.Width / 2f;
-        for (int drop = 0; !game.ObjectiveMet; drop++)
+        int drop = 0;
+        game.PlayUntilMet(_ =>
         {
-            Assert.True(drop < 8, $"The truck still stands with {truck.Health} HP");
+            Assert.True(drop++ < 8, $"The truck still stands with {truck.Health} HP");
             if (!game.Level.LevelBlocks.Any(b => b.CurrentStatus == Block.BlockStatus.Normal))
             {
                 game.FlyTo(3200, 200, 60); // broken hay comes back once the UFO is far from where it lay
@@ -248,7 +249,7 @@ public class LevelTests
             }
             game.WaitFor(() => ToGo() < lead, 20, "the truck to come");
             game.Drop(hay);
-        }
+        });
         Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.Level1Complete, 5, "the farm's end");
     });
@@ -278,16 +279,17 @@ public class LevelTests
         // the turret fires at a UFO within 800 px of it, which would shake the beam; the rocks lie out of its range, but one that misses
         // lies in its fire, and one that hits breaks and comes back where it lay once the UFO is far from there
         bool OutOfFire(Block rock) => rock.CurrentStatus == Block.BlockStatus.Normal && Math.Abs(Bottom(rock).X - turret.Position.X) > 1000;
-        for (int drop = 0; !game.ObjectiveMet; drop++)
+        int drop = 0;
+        game.PlayUntilMet(_ =>
         {
-            Assert.True(drop < 8, $"The turret still stands with {turret.Health} HP");
+            Assert.True(drop++ < 8, $"The turret still stands with {turret.Health} HP");
             if (!game.Level.LevelBlocks.Any(OutOfFire))
             {
                 game.FlyTo(6400, 300, 60);
                 game.WaitFor(() => game.Level.LevelBlocks.Any(OutOfFire), 30, "a rock to come back");
             }
             DropOnTurret(game, turret, game.Level.LevelBlocks.Where(OutOfFire).MaxBy(b => b.Position.X));
-        }
+        });
         Assert.Equal(Enemy.Status.Disabled, turret.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.KillSoldiers, 5, "the next objective");
     });
@@ -336,22 +338,16 @@ public class LevelTests
         game.WaitFor(() => game.State == GameObject.GameState.NormalGame && game.Objective == Event.EventType.KillBirds, 60, "level 2");
     });
 
-    private static void SplatterBirds(GamePlay game)
+    private static void SplatterBirds(GamePlay game) => game.PlayUntilMet(_ =>
     {
-        while (!game.ObjectiveMet)
-        {
-            Enemy bird = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.BlueBird && e.CurrentStatus == Enemy.Status.Active);
-            game.FlyTo(bird.Position.X + bird.Width / 2f, bird.Position.Y + bird.Height / 2f, 10);
-        }
-    }
+        Enemy bird = game.Enemies.First(e => e.CurrentEnemyType == Enemy.EnemyType.BlueBird && e.CurrentStatus == Enemy.Status.Active);
+        game.FlyTo(bird.Position.X + bird.Width / 2f, bird.Position.Y + bird.Height / 2f, 10);
+    });
 
     /// <summary>Beams up earthlings of a kind, one after another, until the objective is met.</summary>
-    private static void Abduct(GamePlay game, Enemy.EnemyType kind)
+    private static void Abduct(GamePlay game, Enemy.EnemyType kind) => game.PlayUntilMet(met =>
     {
-        while (!game.ObjectiveMet)
-        {
-            Enemy earthling = game.Enemies.First(e => e.CurrentEnemyType == kind && e.CurrentStatus == Enemy.Status.Active);
-            game.Beam(() => Feet(earthling), () => earthling.CurrentStatus != Enemy.Status.Active || game.ObjectiveMet);
-        }
-    }
+        Enemy earthling = game.Enemies.First(e => e.CurrentEnemyType == kind && e.CurrentStatus == Enemy.Status.Active);
+        game.Beam(() => Feet(earthling), () => earthling.CurrentStatus != Enemy.Status.Active || met());
+    });
 }

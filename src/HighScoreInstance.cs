@@ -43,7 +43,7 @@ namespace Abduction
             return 0;
         }
 
-        public void Decode(string thisScoreString)
+        public bool Decode(string thisScoreString)
         {
             try
             {
@@ -57,7 +57,10 @@ namespace Abduction
             }
             catch (Exception)
             {
+                return false;
             }
+
+            return true;
         }
 
         public bool Read(PacketReader rd)

@@ -70,7 +70,7 @@ namespace Abduction
                 this.LocalScoreAttackScores.Clear();
                 this.LocalStoryModeScores.Clear();
 
-                IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
+                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
 
                 if (storage.FileExists("HighScores.sav"))
                 {
@@ -89,7 +89,8 @@ namespace Abduction
                                 {
                                     //decode the saved score line and sort it into its list
                                     HighScoreInstance openFile = new HighScoreInstance();
-                                    openFile.Decode(lineText);
+                                    if (!openFile.Decode(lineText))
+                                        continue;
 
                                     if (openFile.ScoreAttack)
                                         this.LocalScoreAttackScores.Add(openFile);

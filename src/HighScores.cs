@@ -123,7 +123,7 @@ namespace Abduction
             {
                 Console.WriteLine("Load high scores");
 
-                IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
+                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
 
                 if (storage.FileExists("HighScores.sav"))
                 {
@@ -142,8 +142,8 @@ namespace Abduction
                                 {
                                     //decode the saved score line
                                     HighScoreInstance openFile = new HighScoreInstance();
-                                    openFile.Decode(lineText);
-                                    this.Items.Add(openFile);
+                                    if (openFile.Decode(lineText))
+                                        this.Items.Add(openFile);
                                 }
                             }
                         }

@@ -1373,12 +1373,13 @@ namespace Abduction
             foreach (var rect in collissionRectangles)
             {
                 float currentDistance = rect.Y - Position.Y;
-                if (closestDistance == null || currentDistance < closestDistance)
+                // only ground below the UFO counts
+                if (rect.Right > Position.X && rect.Left < Position.X + Width && currentDistance >= 0 && (closestDistance == null || currentDistance < closestDistance))
                 {
                     closestDistance = currentDistance;
                 }
             }
-            return Convert.ToInt64(closestDistance);
+            return Convert.ToInt64(closestDistance ?? int.MaxValue);
         }
         #endregion
 
@@ -1485,6 +1486,7 @@ namespace Abduction
         private void Killed(SoundBank soundBank)
         {
             soundBank.PlayCue("UFOExplode");
+            UFOTractorBeam.Stop();
 
             //UFO is no longer active, is now dying.
             CurrentStatus = Status.Dying;
@@ -1902,7 +1904,7 @@ namespace Abduction
                 }
             }
 
-            if (CurrentKeyboardState.IsKeyDown(Keys.B))
+            if (CurrentKeyboardState.IsKeyDown(Keys.B) && PreviousKeyboardState.IsKeyUp(Keys.B))
             {
                 return true;
             }

@@ -541,6 +541,7 @@ namespace Abduction
                     {
                         backgroundThreadExit.Set();
                         backgroundThread.Join();
+                        backgroundThreadExit.Close();
                     }
                     break;
                 #endregion

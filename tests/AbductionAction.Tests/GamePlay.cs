@@ -128,6 +128,12 @@ sealed unsafe partial class GamePlay : IDisposable
         ((delegate* unmanaged<IntPtr, int, byte, int>)Sdl("SDL_JoystickSetVirtualButton"))(pad, SdlButton(button), (byte)(down ? 1 : 0));
     }
 
+    /// <summary>Holds the left thumbstick pushed up (1) or down (-1), or lets it go (0).</summary>
+    public void Stick(float y)
+    {
+        ((delegate* unmanaged<IntPtr, int, short, int>)Sdl("SDL_JoystickSetVirtualAxis"))(pad, 1, (short)(-y * short.MaxValue)); // SDL's axis points down
+    }
+
     public void Dispose()
     {
         if (Running)

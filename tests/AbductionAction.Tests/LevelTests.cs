@@ -209,6 +209,9 @@ public class LevelTests
     public void BirdsSplatteredOnTheUfoCompleteTheFarmsFirstObjective() => GamePlay.Isolated(() =>
     {
         using GamePlay game = PlayLevel(2);
+        int bombs = game.Ufo.CurrentFlashBombs;
+        game.Tap(Keys.B); // B held for a few frames drops one flash bomb
+        Assert.Equal(bombs - 1, game.Ufo.CurrentFlashBombs);
         SplatterBirds(game);
         game.WaitFor(() => game.Objective == Event.EventType.AbductFiveCows, 5, "the next objective");
     });
@@ -231,34 +234,68 @@ public class LevelTests
                 game.FlyTo(3200, 200, 60); // broken hay comes back once the UFO is far from where it lay
                 game.WaitFor(() => game.Level.LevelBlocks.Any(b => b.CurrentStatus == Block.BlockStatus.Normal), 30, "the hay to come back");
             }
-            Block hay = game.Level.LevelBlocks.Where(b => b.CurrentStatus == Block.BlockStatus.Normal).MinBy(b => b.Position.X);
-            game.FlyTo(Bottom(hay).X, 300, 40);
-            game.WaitFor(() => Math.Abs(TruckX() - hay.Position.X) > 1500, 40, "the truck to drive off"); // its shots would shake the beam
-            game.Beam(() => Bottom(hay), () => game.Lifted(hay), keep: true);
-            game.FlyTo(Bottom(hay).X, 200, 40);
-
-            // wait high up ahead of the truck, as near as the UFO can fly (at the level's ends the truck drives off beyond its reach and turns back),
-            // fly ahead again while the truck is too near for the hay's fall or has passed, and let go as it comes under the hay's fall
-            float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity), lead = truck.Speed.X * fall + 20;
-            float ToGo() => (Bottom(hay).X - TruckX()) * truck.CurrentDirection.X; // how far the truck drives before it is under the hay
-            var clock = Stopwatch.StartNew();
-            while (ToGo() < lead || ToGo() > 1200) // its shots at the UFO would shake the beam: let it come no more than 1200 px
-            {
-                game.FlyTo(TruckX() + truck.CurrentDirection.X * 900, 200, 20);
-                Assert.True(clock.Elapsed.TotalSeconds < 60, $"The UFO did not get ahead of the truck; it is at {TruckX()}");
-            }
-            game.WaitFor(() => ToGo() < lead, 20, "the truck to come");
-            game.Drop(hay);
+            DropOnTruck(game, truck, game.Level.LevelBlocks.Where(b => b.CurrentStatus == Block.BlockStatus.Normal).MinBy(b => b.Position.X));
         });
         Assert.Equal(Enemy.Status.Disabled, truck.CurrentStatus);
         game.WaitFor(() => game.Objective == Event.EventType.Level1Complete, 5, "the farm's end");
     });
 
     [Fact]
+    public void HayBrokenOnTheStandingTruckComesBackWhereItLayAndStays() => GamePlay.Isolated(() =>
+    {
+        using GamePlay game = PlayLevel(2);
+        Enemy truck = TruckAttacks(game);
+        int health = truck.Health;
+        Block hay = game.Level.LevelBlocks.MinBy(b => b.Position.X);
+        Vector2 lay = hay.Position;
+        DropOnTruck(game, truck, hay);
+        Assert.True(truck.Health < health, "The hay missed the truck");
+        Assert.Equal((Block.BlockStatus.Destroyed, Enemy.Status.Active), (hay.CurrentStatus, truck.CurrentStatus));
+        int broken = game.Ufo.HayDestroyedCounter;
+        game.FlyTo(3200, 200, 60); // far from where it lay
+        game.WaitFor(() => hay.CurrentStatus == Block.BlockStatus.Normal, 30, "the hay to come back");
+        game.Frames(5);
+        Assert.Equal((Block.BlockStatus.Normal, lay, broken), (hay.CurrentStatus, hay.Position, game.Ufo.HayDestroyedCounter));
+    });
+
+    /// <summary>In level 2, meets the objectives up to the pickup truck's attack, and hands back the truck it sends in.</summary>
+    private static Enemy TruckAttacks(GamePlay game)
+    {
+        game.MeetObjectives(until: Event.EventType.KillFiveFarmers);
+        game.Ufo.SoldierKillCounter = 5; // the fifth farmer killed: the game's own check sends the truck in
+        game.NextObjective(Event.EventType.PickupTruckAttack);
+        return game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
+    }
+
+    /// <summary>Beams up a hay bale and lets it fall on the truck from high up as the truck comes under it.</summary>
+    private static void DropOnTruck(GamePlay game, Enemy truck, Block hay)
+    {
+        float TruckX() => truck.Position.X + truck.Width / 2f;
+        game.FlyTo(Bottom(hay).X, 300, 40);
+        game.WaitFor(() => Math.Abs(TruckX() - hay.Position.X) > 1500, 40, "the truck to drive off"); // its shots would shake the beam
+        game.Beam(() => Bottom(hay), () => game.Lifted(hay), keep: true);
+        game.FlyTo(Bottom(hay).X, 200, 40);
+
+        // wait high up ahead of the truck, as near as the UFO can fly (at the level's ends the truck drives off beyond its reach and turns back),
+        // fly ahead again while the truck is too near for the hay's fall or has passed, and let go as it comes under the hay's fall
+        float fall = MathF.Sqrt(2 * (truck.Position.Y - hay.Position.Y - hay.Height) / GameObject.Gravity), lead = truck.Speed.X * fall + 20;
+        float ToGo() => (Bottom(hay).X - TruckX()) * truck.CurrentDirection.X; // how far the truck drives before it is under the hay
+        var clock = Stopwatch.StartNew();
+        while (ToGo() < lead || ToGo() > 1200) // its shots at the UFO would shake the beam: let it come no more than 1200 px
+        {
+            game.FlyTo(TruckX() + truck.CurrentDirection.X * 900, 200, 20);
+            Assert.True(clock.Elapsed.TotalSeconds < 60, $"The UFO did not get ahead of the truck; it is at {TruckX()}");
+        }
+        game.WaitFor(() => ToGo() < lead, 20, "the truck to come");
+        game.Drop(hay);
+    }
+
+    [Fact]
     public void ADroppedKegCompletesThePartysFirstObjective() => GamePlay.Isolated(() =>
     {
         using GamePlay game = PlayLevel(3);
         Block keg = game.Level.LevelBlocks.Single(b => b.BlockID == 7);
+        game.Level.CollissionRectangles.Add(new Rectangle(4000, 200, 400, 100)); // a ledge high up, far from the keg: the beam still reaches the ground below
         game.Beam(() => Bottom(keg), () => game.Lifted(keg));
         game.WaitFor(() => game.Objective == Event.EventType.AbductCheerleaders, 10, "the keg to break");
     });

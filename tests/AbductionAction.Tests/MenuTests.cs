@@ -56,6 +56,11 @@ public class MenuTests
         game.Hold(Buttons.DPadUp, true);
         game.WaitFor(() => Scroll() == 0, 5, "the story list to scroll back up");
         game.Hold(Buttons.DPadUp, false);
+        game.Stick(-1); // the stick scrolls the same way as the D-pad
+        game.WaitFor(() => Scroll() < -150, 5, "the stick to scroll the list down");
+        game.Stick(1);
+        game.WaitFor(() => Scroll() == 0, 5, "the stick to scroll the list back up");
+        game.Stick(0);
 
         game.Press(Buttons.B);
         game.WaitFor(GameObject.GameState.MainMenu);

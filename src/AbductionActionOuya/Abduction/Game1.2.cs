@@ -79,22 +79,22 @@ namespace Abduction
                 return true;
             }
 
-            if (this.player1GamePadState.ThumbSticks.Left.Y > 0.1)
+            if (this.player1GamePadState.ThumbSticks.Left.Y < -0.1)
             {
                 return true;
             }
 
-            if (this.player2GamePadState.ThumbSticks.Left.Y > 0)
+            if (this.player2GamePadState.ThumbSticks.Left.Y < 0)
             {
                 return true;
             }
 
-            if (this.player3GamePadState.ThumbSticks.Left.Y > 0)
+            if (this.player3GamePadState.ThumbSticks.Left.Y < 0)
             {
                 return true;
             }
 
-            if (this.player4GamePadState.ThumbSticks.Left.Y > 0)
+            if (this.player4GamePadState.ThumbSticks.Left.Y < 0)
             {
                 return true;
             }

@@ -180,6 +180,7 @@ namespace Abduction {
 
             int blockNumber = 1;
 
+            using (streamReader)
             while ((currentLine = streamReader.ReadLine()) != null) { // go until No More lines
 
                 if (currentLine.Length > 0) {

@@ -306,9 +306,9 @@ namespace Abduction
                 }
             }
 
-            if (currentUserCurrentGamePadState.ThumbSticks.Left.Y < -HELD_TIME)
+            if (currentUserCurrentGamePadState.ThumbSticks.Left.Y > HELD_TIME)
             {
-                if (currentUserPreviousGamePadState.ThumbSticks.Left.Y >= -HELD_TIME)
+                if (currentUserPreviousGamePadState.ThumbSticks.Left.Y <= HELD_TIME)
                 {
                     return true;
                 }
@@ -333,9 +333,9 @@ namespace Abduction
                 }
             }
 
-            if (currentUserCurrentGamePadState.ThumbSticks.Left.Y > HELD_TIME)
+            if (currentUserCurrentGamePadState.ThumbSticks.Left.Y < -HELD_TIME)
             {
-                if (currentUserPreviousGamePadState.ThumbSticks.Left.Y <= HELD_TIME)
+                if (currentUserPreviousGamePadState.ThumbSticks.Left.Y >= -HELD_TIME)
                 {
                     return true;
                 }
@@ -350,7 +350,7 @@ namespace Abduction
             {
                 HeldTimerUp += Program.ElapsedTime;
             }
-            else if (currentUserCurrentGamePadState.ThumbSticks.Left.Y < -HELD_TIME)
+            else if (currentUserCurrentGamePadState.ThumbSticks.Left.Y > HELD_TIME)
             {
                 HeldTimerUp += Program.ElapsedTime;
             }
@@ -366,7 +366,7 @@ namespace Abduction
             {
                 HeldTimerDown += Program.ElapsedTime;
             }
-            else if (currentUserCurrentGamePadState.ThumbSticks.Left.Y > HELD_TIME)
+            else if (currentUserCurrentGamePadState.ThumbSticks.Left.Y < -HELD_TIME)
             {
                 HeldTimerDown += Program.ElapsedTime;
             }
@@ -436,7 +436,7 @@ namespace Abduction
             {
                 Console.WriteLine("Save high scores");
 
-                IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+                using IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
 
                 using (IsolatedStorageFileStream fileStream = new IsolatedStorageFileStream("HighScores.sav", FileMode.Create, store))
                 {

@@ -57,7 +57,7 @@ namespace Abduction {
 						n = data.Length;
 					while (n < data.Length && IsAlpha(data[n])) // skip word-chars
 						n++;
-					while (n < data.Length && !IsAlpha(data[n])) // skip trailing whitespace
+					while (n < data.Length && char.IsWhiteSpace(data[n])) // skip trailing whitespace
 						n++;
 					lines.Add(data.Substring(0, n));
 					data = data.Substring(n);

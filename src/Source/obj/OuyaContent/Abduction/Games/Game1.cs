@@ -620,25 +620,25 @@ namespace Abduction
                         }
                         else
                         {
-                            if (player1GamePadState.ThumbSticks.Left.Y < -0.1)
+                            if (player1GamePadState.ThumbSticks.Left.Y > 0.1)
                             {
                                 return true;
                             }
                             else
                             {
-                                if (player2GamePadState.ThumbSticks.Left.Y < 0)
+                                if (player2GamePadState.ThumbSticks.Left.Y > 0)
                                 {
                                     return true;
                                 }
                                 else
                                 {
-                                    if (player3GamePadState.ThumbSticks.Left.Y < 0)
+                                    if (player3GamePadState.ThumbSticks.Left.Y > 0)
                                     {
                                         return true;
                                     }
                                     else
                                     {
-                                        if (player4GamePadState.ThumbSticks.Left.Y < 0)
+                                        if (player4GamePadState.ThumbSticks.Left.Y > 0)
                                         {
                                             return true;
                                         }

@@ -291,7 +291,7 @@ namespace Abduction
                     Texture2D cowFallingLeft1 = contentManager.Load<Texture2D>("Enemies\\Cow1FallingLeft0");
                     Texture2D cowFallingLeft2 = contentManager.Load<Texture2D>("Enemies\\Cow1FallingLeft1");
 
-                    fallingRightTextures.Add(cowFallingLeft1);
+                    fallingLeftTextures.Add(cowFallingLeft1);
                     fallingLeftTextures.Add(cowFallingLeft2);
 
                     walkingLeftTextures.Add(cowWalkLeft);
@@ -374,7 +374,7 @@ namespace Abduction
 
                     Texture2D cow2FallingLeft1 = contentManager.Load<Texture2D>("Enemies\\Cow2FallingLeft0");
                     Texture2D cow2FallingLeft2 = contentManager.Load<Texture2D>("Enemies\\Cow2FallingLeft1");
-                    fallingRightTextures.Add(cow2FallingLeft1);
+                    fallingLeftTextures.Add(cow2FallingLeft1);
                     fallingLeftTextures.Add(cow2FallingLeft2);
 
                     walkingLeftTextures.Add(cow2WalkLeft);
@@ -1295,7 +1295,7 @@ namespace Abduction
                     CurrentShots.Add(army1Shot7);
                     CurrentShots.Add(army1Shot8);
                     CurrentShots.Add(army1Shot9);
-                    CurrentShots.Add(army1Shot5);
+                    CurrentShots.Add(army1Shot10);
 
                     currentEnemyClass = EnemyClass.Soldier;
 
@@ -1409,7 +1409,7 @@ namespace Abduction
                     CurrentShots.Add(policeMan1Shot7);
                     CurrentShots.Add(policeMan1Shot8);
                     CurrentShots.Add(policeMan1Shot9);
-                    CurrentShots.Add(policeMan1Shot5);
+                    CurrentShots.Add(policeMan1Shot10);
 
                     currentEnemyClass = EnemyClass.Soldier;
 
@@ -1659,7 +1659,7 @@ namespace Abduction
                     CurrentShots.Add(armySoldier2Shot7);
                     CurrentShots.Add(armySoldier2Shot8);
                     CurrentShots.Add(armySoldier2Shot9);
-                    CurrentShots.Add(armySoldier2Shot5);
+                    CurrentShots.Add(armySoldier2Shot10);
 
                     currentEnemyClass = EnemyClass.Soldier;
 
@@ -1791,7 +1791,7 @@ namespace Abduction
                     CurrentShots.Add(mascotShot7);
                     CurrentShots.Add(mascotShot8);
                     CurrentShots.Add(mascotShot9);
-                    CurrentShots.Add(mascotShot5);
+                    CurrentShots.Add(mascotShot10);
 
                     currentEnemyClass = EnemyClass.Soldier;
 
@@ -2788,7 +2788,7 @@ namespace Abduction
             inBeamFrameTimer = inBeamFrameTime;
             patrolTime = initialPatrolTime;
             CAPTURE_X_OFFSET = dimensions.X / 3.0f;
-            CAPTURE_Y_OFFSET = dimensions.X / 3.0f;
+            CAPTURE_Y_OFFSET = dimensions.Y / 3.0f;
             red = contentManager.Load<Texture2D>("Debug\\red");
         }
     }

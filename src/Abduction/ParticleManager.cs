@@ -343,7 +343,7 @@ namespace Abduction
 				}
 				
 				//When the particles have been spawned, stop this function
-				if(currentCount > count)				
+				if(currentCount >= count)				
 					break;
 			}				
 		}

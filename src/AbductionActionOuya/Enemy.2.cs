@@ -657,8 +657,6 @@ namespace Abduction
 						fired = true;
 					}
 					
-					UpdateWalkingAnimationTimer();
-					
 					this.Position += this.Speed * this.CurrentDirection * Program.ElapsedTime;
 					
 					if (currentEnemyType == Enemy.EnemyType.PickupTruck)

@@ -220,11 +220,7 @@ public class LevelTests
     public void HayDroppedOnThePickupTruckDestroysItAndEndsTheFarm() => GamePlay.Isolated(() =>
     {
         using GamePlay game = PlayLevel(2);
-        game.MeetObjectives(until: Event.EventType.KillFiveFarmers);
-        game.Ufo.SoldierKillCounter = 5; // the fifth farmer killed: the game's own check sends the truck in
-        game.NextObjective(Event.EventType.PickupTruckAttack);
-        Enemy truck = game.Enemies.Single(e => e.CurrentEnemyType == Enemy.EnemyType.PickupTruck);
-        float TruckX() => truck.Position.X + truck.Width / 2f;
+        Enemy truck = TruckAttacks(game);
         int drop = 0;
         game.PlayUntilMet(_ =>
         {

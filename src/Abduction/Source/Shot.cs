@@ -118,7 +118,7 @@ namespace Abduction
 				this.ShotTexture4 = contentManager.Load<Texture2D>("UFO\\FlashBomb4");
 				this.Speed = new Vector2(0.0f, -500.0f);
 				this.damageAmount = 75;
-				this.maxFrames = 3;
+				this.maxFrames = 4;
 				this.initialFrameTime = (float)0.25;
 				this.animationTimer = this.initialFrameTime;
 				this.particleCount = 100;

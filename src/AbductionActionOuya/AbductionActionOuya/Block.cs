@@ -224,7 +224,7 @@ case 10: Weight = 0.5f;
     else { Speed = new Vector2(Speed.X, Speed.Y + (GameObject.Gravity * Program.ElapsedTime)); } 
         Position = Position + (Speed * Program.ElapsedTime); 
     if (Position.Y > 1120 - Height) { Position.Y = 1120 - Height; } } private void Respawn(UFO currentUFO, Enemies currentEnemies, Blocks levelBlocks) { if (AllowRespawn == true) { if (respawnTimer > 0) { respawnTimer -= Program.ElapsedTime; } Vector2 myDistance = currentUFO.Position - initialPosition; float distanceDone = myDistance.Length();
-        if (distanceDone > 1280 && respawnTimer <= 0) { Position = initialPosition; if (!enemyInArea(currentEnemies) && !blockInArea(levelBlocks)) { CurrentStatus = BlockStatus.Normal; PickedUp = false; SmashCount = 0; foreach (Item currentItem in BlockItems) { currentItem.CurrentItemState = Item.ItemState.Destroyed; }
+        if (distanceDone > 1280 && respawnTimer <= 0) { Position = initialPosition; if (!enemyInArea(currentEnemies) && !blockInArea(levelBlocks)) { CurrentStatus = BlockStatus.Normal; Speed = Vector2.Zero; PickedUp = false; SmashCount = 0; foreach (Item currentItem in BlockItems) { currentItem.CurrentItemState = Item.ItemState.Destroyed; }
 
                     //Respawn item.
                     if (CurrentBlockType == BlockType.ItemContainer)

@@ -198,7 +198,7 @@ namespace Abduction {
                     Program.CurrentParticleManager.StartParticles(location, 100, Particle.ParticleType.Item);
                 }
 
-                if (this.Position.X < 0) { // off the screen
+                if (this.Position.Y < 0) { // off the screen
 
                     this.CurrentItemState = ItemState.Destroyed;
                 }

@@ -71,7 +71,7 @@ namespace Abduction
                 (CurrentEnemyType == Enemy.EnemyType.Bunker && AllowDamage ))
             {
                 float alpha = 0.5f;
-                float x = Position.X + arrowDownGreen.Width / 2 - arrowDownGreen.Width / 2;
+                float x = Position.X + this.Width / 2 - arrowDownGreen.Width / 2;
                 int y;
                 int bigY;
                 if (currentCamera.Zoom == 0.75f)

@@ -166,7 +166,7 @@ namespace Abduction {
 
                 if (this.Items[i].Active == false) {
 
-                    Random rand = new Random();
+                    Random rand = this.newRandom;
 
                     int randomValue1 = rand.Next(0, 40);
 

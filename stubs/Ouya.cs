@@ -1,4 +1,4 @@
-// Stand-in for the OUYA billing service (Ouya.Console.Api, the OUYA ODK's in-app purchases).
+// Stand-in for the OUYA billing service (Ouya.Console.Api, the OUYA ODK's in-app purchases) and its game intent category.
 // It answers unpaid, as for a new OUYA user: the product list holds the purchasables asked for,
 // there are no receipts, and a purchase request ends cancelled. Only a test's own call to
 // RecordReceipt adds a receipt.
@@ -10,10 +10,13 @@ using Android.Content;
 
 namespace Ouya.Console.Api
 {
+    public static class OuyaIntent
+    {
+        public const string CategoryGame = "tv.ouya.intent.category.GAME";
+    }
+
     public class OuyaFacade
     {
-        public const string OUYA_CATEGORY_GAME = "tv.ouya.intent.category.GAME";
-
         private readonly List<Receipt> receipts = new List<Receipt>();
 
         public static OuyaFacade Instance { get; } = new OuyaFacade();

@@ -25,7 +25,7 @@ namespace Abduction
         ScreenOrientation = global::Android.Content.PM.ScreenOrientation.SensorLandscape,
         ConfigurationChanges = global::Android.Content.PM.ConfigChanges.Keyboard | global::Android.Content.PM.ConfigChanges.KeyboardHidden | global::Android.Content.PM.ConfigChanges.Orientation)]
     [global::Android.App.IntentFilter(new[] { Android.Content.Intent.ActionMain }, 
-        Categories = new[] { Android.Content.Intent.CategoryLauncher, OuyaFacade.OUYA_CATEGORY_GAME })]
+        Categories = new[] { Android.Content.Intent.CategoryLauncher, OuyaIntent.CategoryGame })]
     public class Activity1 : Microsoft.Xna.Framework.AndroidGameActivity
     {
         public const string DEVELOPER_ID = "00000000-0000-0000-0000-000000000000";

@@ -29,7 +29,7 @@ namespace Abduction
         {
             try
             {
-                IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
+                IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
 
                 using (IsolatedStorageFileStream stream = new IsolatedStorageFileStream("Awardments.sav", FileMode.Create, storage))
                 {
@@ -54,7 +54,7 @@ namespace Abduction
             catch (Exception eSaveFile)
             {
                 Program.fileSaveMessage = "Unable to save awardments.";
-                Program.fileSaveErrorTimer = 3f;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
 
                 Console.WriteLine(eSaveFile.ToString());
             }

@@ -70,7 +70,7 @@ namespace Abduction
                 this.LocalScoreAttackScores.Clear();
                 this.LocalStoryModeScores.Clear();
 
-                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
+                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
 
                 if (storage.FileExists("HighScores.sav"))
                 {
@@ -88,14 +88,14 @@ namespace Abduction
                                 if (!String.IsNullOrEmpty(lineText))
                                 {
                                     //decode the saved score line and sort it into its list
-                                    HighScoreInstance openFile = new HighScoreInstance();
-                                    if (!openFile.Decode(lineText))
+                                    HighScoreInstance savedScore = new HighScoreInstance();
+                                    if (!savedScore.Decode(lineText))
                                         continue;
 
-                                    if (openFile.ScoreAttack)
-                                        this.LocalScoreAttackScores.Add(openFile);
+                                    if (savedScore.ScoreAttack)
+                                        this.LocalScoreAttackScores.Add(savedScore);
                                     else
-                                        this.LocalStoryModeScores.Add(openFile);
+                                        this.LocalStoryModeScores.Add(savedScore);
                                 }
                             }
                         }

@@ -123,7 +123,7 @@ namespace Abduction
             {
                 Console.WriteLine("Load high scores");
 
-                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, (Type)null, (Type)null);
+                using IsolatedStorageFile storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
 
                 if (storage.FileExists("HighScores.sav"))
                 {
@@ -141,9 +141,9 @@ namespace Abduction
                                 if (!String.IsNullOrEmpty(lineText))
                                 {
                                     //decode the saved score line
-                                    HighScoreInstance openFile = new HighScoreInstance();
-                                    if (openFile.Decode(lineText))
-                                        this.Items.Add(openFile);
+                                    HighScoreInstance savedScore = new HighScoreInstance();
+                                    if (savedScore.Decode(lineText))
+                                        this.Items.Add(savedScore);
                                 }
                             }
                         }

@@ -406,7 +406,7 @@ namespace Abduction {
 			spriteBatch.Draw(buyNowBackground, buyScreen, Color.White);
 
 			if(LiveRequired > 0f) {
-				spriteBatch.Draw(black, new Rectangle(0, 90, 1280, 100), new Color(1f, 1f, 1f) * 0.75f);
+				spriteBatch.Draw(black, new Rectangle(0, 90, GameObject.WINDOW_WIDTH, 100), new Color(1f, 1f, 1f) * 0.75f);
 				GameObject.DrawCentered(saveErrorSpriteFont, "You must use a valid Xbox Live Account to purchase this game.", 120, Color.Red, spriteBatch);
             }
 		}

@@ -320,7 +320,7 @@ namespace Abduction
             AddAwardments();
 
             PresentationParameters pp = GraphicsDevice.PresentationParameters;
-            renderTarget = new RenderTarget2D(this.GraphicsDevice, 1280, 720, false, GraphicsDevice.DisplayMode.Format, DepthFormat.None, pp.MultiSampleCount, RenderTargetUsage.DiscardContents);
+            renderTarget = new RenderTarget2D(this.GraphicsDevice, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT, false, GraphicsDevice.DisplayMode.Format, DepthFormat.None, pp.MultiSampleCount, RenderTargetUsage.DiscardContents);
     
             base.Initialize();
         }

@@ -447,17 +447,17 @@ namespace Abduction
                                 Console.WriteLine("LoadOptionPresets(): Options.sav opened. Reading lines.");
                                 string soundEffectVolumeLevel = reader.ReadLine();
                                 string musicVolumeLevel = reader.ReadLine();
-                                string hasConfirmedRumbleAtLaunch = reader.ReadLine();
-                                string hasConfirmedUFOTractorBeamSoundAtLaunch = reader.ReadLine();
-                                string hasConfirmedEarthlingVoicesAtLaunch = reader.ReadLine();
+                                string enableRumble = reader.ReadLine();
+                                string enableTractorBeamSound = reader.ReadLine();
+                                string enableEarthlingVoices = reader.ReadLine();
 
                                 Console.WriteLine("LoadOptionPresets(): All rows loaded.");
 
                                 Program.CurrentMusic.CurrentSoundEffectVolumeLevel = (Music.VolumeLevel)Convert.ToInt32(soundEffectVolumeLevel);
                                 Program.CurrentMusic.CurrentMusicVolumeLevel = (Music.VolumeLevel)Convert.ToInt32(musicVolumeLevel);
-                                Program.CurrentGameObject.EnableRumble = Convert.ToBoolean(Convert.ToInt32(hasConfirmedRumbleAtLaunch));
-                                this.currentUFO.EnableTractorBeamSound = Convert.ToBoolean(Convert.ToInt32(hasConfirmedUFOTractorBeamSoundAtLaunch));
-                                Program.CurrentGameObject.EnableEarthlingVoices = Convert.ToBoolean(Convert.ToInt32(hasConfirmedEarthlingVoicesAtLaunch));
+                                Program.CurrentGameObject.EnableRumble = Convert.ToBoolean(Convert.ToInt32(enableRumble));
+                                this.currentUFO.EnableTractorBeamSound = Convert.ToBoolean(Convert.ToInt32(enableTractorBeamSound));
+                                Program.CurrentGameObject.EnableEarthlingVoices = Convert.ToBoolean(Convert.ToInt32(enableEarthlingVoices));
 
                                 Console.WriteLine("LoadOptionPresets(): All variables set.");
                             }
@@ -473,7 +473,7 @@ namespace Abduction
             catch (Exception ex)
             {
                 Program.fileSaveMessage = "Unable to load options from storage device.";
-                Program.fileSaveErrorTimer = 3;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
                 Console.WriteLine("LoadOptionPresets(): " + ex.ToString());
 
                 if (Program.CurrentGameObject.HighLevelNumber < 1)
@@ -535,7 +535,7 @@ namespace Abduction
             catch (Exception)
             {
                 Program.fileSaveMessage = "Unable to load Awardments from storage device.";
-                Program.fileSaveErrorTimer = 3;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
 
                 if (Program.CurrentGameObject.HighLevelNumber < 1)
                 {
@@ -584,7 +584,7 @@ namespace Abduction
             catch (Exception ex)
             {
                 Program.fileSaveMessage = "Unable to load high level from storage device.";
-                Program.fileSaveErrorTimer = 3;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
                 Console.WriteLine(ex);
 
                 if (Program.CurrentGameObject.HighLevelNumber < 1)
@@ -630,7 +630,7 @@ namespace Abduction
             catch (Exception ex)
             {
                 Program.fileSaveMessage = "Unable to save high level.";
-                Program.fileSaveErrorTimer = 3;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
                 Console.WriteLine(ex);
             }
         }
@@ -668,7 +668,7 @@ namespace Abduction
             {
                 Program.fileSaveMessage = "Unable to save options.";
                 Console.WriteLine(ex.ToString());
-                Program.fileSaveErrorTimer = 3;
+                Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
             }
         }
     }

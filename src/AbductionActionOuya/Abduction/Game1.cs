@@ -1,6 +1,5 @@
 using System;
 using System.Timers;
-using System.Diagnostics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
@@ -291,24 +290,24 @@ namespace Abduction
 			
 			if (AllDownButtonPressed(true))
 			{
-				int score = 0;
+				int scoreCount = 0;
 				if (scoreAttackDisplay == true)
 				{
 					if (Program.CurrentGameObject.ShowLiveScores == false)
 					{
-						score = Program.CurrentHighScoreObject.LocalScoreAttackScores.Count;
+						scoreCount = Program.CurrentHighScoreObject.LocalScoreAttackScores.Count;
 					}
 				}
 				else
 				{
 					if (Program.CurrentGameObject.ShowLiveScores == false)
 					{
-						score = Program.CurrentHighScoreObject.LocalStoryModeScores.Count;
+						scoreCount = Program.CurrentHighScoreObject.LocalStoryModeScores.Count;
 					}
 				}
 				
 				int bottomScore = GameObject.WINDOW_HEIGHT - 280;
-				if (highScoreScrollYPosition > (-1 * (score + 1) * 30) + bottomScore)
+				if (highScoreScrollYPosition > (-1 * (scoreCount + 1) * 30) + bottomScore)
 				{
 					highScoreScrollYPosition -= HIGH_SCORE_SCROLL_SPEED * Program.ElapsedTime;
 				}
@@ -659,7 +658,7 @@ namespace Abduction
 				                               0, 
 				                               graphics.PreferredBackBufferWidth, 
 				                               graphics.PreferredBackBufferHeight), 
-				                 new Rectangle(0, 0, 1280, 720),
+				                 new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT),
 				                 Color.White);
 			}
 			catch (Exception ex)
@@ -674,8 +673,6 @@ namespace Abduction
 
 		private void BackgroundWorkerThread()
 		{
-			long previous = Stopwatch.GetTimestamp();
-
 			do
 			{
 			}

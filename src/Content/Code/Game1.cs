@@ -140,30 +140,30 @@ namespace Abduction {
 
         private Microsoft.Xna.Framework.GameTime GetGameTime(ref long lastTime) {
             long timestamp = System.Diagnostics.Stopwatch.GetTimestamp();
-            long num = timestamp - lastTime;
+            long elapsedTicks = timestamp - lastTime;
             lastTime = timestamp;
-            System.TimeSpan elapsedTime = System.TimeSpan.FromTicks(num * 10000000L / System.Diagnostics.Stopwatch.Frequency);
+            System.TimeSpan elapsedTime = System.TimeSpan.FromTicks(elapsedTicks * System.TimeSpan.TicksPerSecond / System.Diagnostics.Stopwatch.Frequency);
             return new Microsoft.Xna.Framework.GameTime(loadStartTime.TotalGameTime + elapsedTime, elapsedTime);
         }
 
         private void UpdateSelectLevel(Microsoft.Xna.Framework.GameTime gameTime) {
             UpdateMenuBackground(gameTime);
-            float num = 993 * Program.CurrentGameObject.CurrentLevelNumber;
+            float targetOffset = 993 * Program.CurrentGameObject.CurrentLevelNumber;
             UpdateStartLevelPulsing(Program.ElapsedTime);
             if (selectMovingLeft) {
                 levelSelectOffset -= Program.ElapsedTime * LEVEL_SELECT_SPEED;
-                if (levelSelectOffset < num) {
+                if (levelSelectOffset < targetOffset) {
                     selectMovingLeft = false;
                     selectMovingRight = false;
-                    levelSelectOffset = num;
+                    levelSelectOffset = targetOffset;
                     return;
                 }
             } else if (selectMovingRight) {
                 levelSelectOffset += Program.ElapsedTime * LEVEL_SELECT_SPEED;
-                if (levelSelectOffset > num) {
+                if (levelSelectOffset > targetOffset) {
                     selectMovingLeft = false;
                     selectMovingRight = false;
-                    levelSelectOffset = num;
+                    levelSelectOffset = targetOffset;
                     return;
                 }
             } else {
@@ -214,12 +214,10 @@ namespace Abduction {
                 if (uiBlinkTimer > 0f) {
                     uiBlinkTimer -= Program.ElapsedTime;
                 } else {
-                    uiBlinkTimer = 2f;
+                    uiBlinkTimer = UI_BLINK_TIME;
                 }
                 if (!currentEvents.DisplayMessageBox) {
-                    Microsoft.Xna.Framework.Input.GamePadState currentGamePadState = currentUFO.CurrentGamePadState;
-                    Microsoft.Xna.Framework.Input.GamePadButtons buttons = currentGamePadState.Buttons;
-                    if (buttons.LeftShoulder == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentUFO.PreviousGamePadState.Buttons.LeftShoulder != Microsoft.Xna.Framework.Input.ButtonState.Pressed) {
+                    if (currentUFO.CurrentGamePadState.Buttons.LeftShoulder == Microsoft.Xna.Framework.Input.ButtonState.Pressed && currentUFO.PreviousGamePadState.Buttons.LeftShoulder != Microsoft.Xna.Framework.Input.ButtonState.Pressed) {
                         if (currentCamera.Zoom == 0.75f) {
                             currentCamera.Zoom = 1f;
                         } else if (currentCamera.Zoom == 1f) {
@@ -246,7 +244,7 @@ namespace Abduction {
                     currentLevel.LevelBlocks.Update(gameTime, currentUFO, currentLevel.CollissionRectangles, Program.SoundBank, currentEnemies, currentLevel.LevelBlocks, Program.CurrentGameObject.EnableEarthlingVoices, currentAwardments);
                     if (currentUFO.SaveFailed) {
                         Program.fileSaveMessage = "Unable to save high score.";
-                        Program.fileSaveErrorTimer = 3f;
+                        Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
                         currentUFO.SaveFailed = false;
                     }
                 } else {
@@ -384,8 +382,7 @@ namespace Abduction {
                         break;
                 }
             }
-            Microsoft.Xna.Framework.Input.GamePadButtons buttons = previousGamePadState.Buttons;
-            if ((buttons.B != Microsoft.Xna.Framework.Input.ButtonState.Pressed && CurrentUserBPress()) || (previousGamePadState.Buttons.Back != Microsoft.Xna.Framework.Input.ButtonState.Pressed && CurrentUserBackPress())) {
+            if ((previousGamePadState.Buttons.B != Microsoft.Xna.Framework.Input.ButtonState.Pressed && CurrentUserBPress()) || (previousGamePadState.Buttons.Back != Microsoft.Xna.Framework.Input.ButtonState.Pressed && CurrentUserBackPress())) {
                 Program.SoundBank.PlayCue("Descending");
                 Program.CurrentGameObject.Paused = false;
                 currentMenu.CurrentInGameOption = Menu.InGameMenuOption.Resume;

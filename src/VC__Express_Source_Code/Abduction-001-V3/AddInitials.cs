@@ -411,14 +411,14 @@ namespace Abduction
 
                     string saveHighScoreString = String.Empty;
                     
-                    foreach (HighScoreInstance highScore1 in Program.CurrentHighScoreObject.LocalScoreAttackScores)
+                    foreach (HighScoreInstance scoreAttackScore in Program.CurrentHighScoreObject.LocalScoreAttackScores)
                     {
-                        saveHighScoreString += highScore1.Encode() + Environment.NewLine; 
+                        saveHighScoreString += scoreAttackScore.Encode() + Environment.NewLine; 
                     }
 
-                    foreach (HighScoreInstance highScore2 in Program.CurrentHighScoreObject.LocalStoryModeScores)
+                    foreach (HighScoreInstance storyModeScore in Program.CurrentHighScoreObject.LocalStoryModeScores)
                     {
-                        saveHighScoreString += highScore2.Encode() + Environment.NewLine; 
+                        saveHighScoreString += storyModeScore.Encode() + Environment.NewLine; 
                     }
 
                     SaveHighScore(saveHighScoreString);

@@ -49,7 +49,7 @@ namespace Abduction
             Int32 verticlePos = 150;
             Int32 horizPos = 200;
 
-            int returnCount = 0;
+            int drawnCount = 0;
 
             foreach (Awardment awardment in Items)
             {
@@ -59,9 +59,9 @@ namespace Abduction
 
                 verticlePos += AWARDMENT_VERTICLE_DRAW_OFFSET;
 
-                returnCount += 1;
+                drawnCount += 1;
 
-                if (returnCount == 5)
+                if (drawnCount == 5)
                 {
                     verticlePos = 150;
                     horizPos = 670;
@@ -78,10 +78,8 @@ namespace Abduction
         {
             if (awardmentDisplayTimer > 0.0f)
             {
-                Single x = 140;
-
-                spriteBatch.Draw(black, new Rectangle(0, 610, 1280, 55), new Color(1.0f, 1.0f, 1.0f) * 0.65f);
-                spriteBatch.Draw(awardmentIcon, new Rectangle(Convert.ToInt32(x), 590, awardmentIcon.Width, awardmentIcon.Height), Color.White);
+                spriteBatch.Draw(black, new Rectangle(0, 610, GameObject.WINDOW_WIDTH, 55), new Color(1.0f, 1.0f, 1.0f) * 0.65f);
+                spriteBatch.Draw(awardmentIcon, new Rectangle(140, 590, awardmentIcon.Width, awardmentIcon.Height), Color.White);
 
                 GameObject.DrawCentered(awardmentDisplayText, awardmentDisplayMessage, 620, Color.White, spriteBatch);
             }

@@ -65,7 +65,7 @@ namespace Abduction
                     fadeAmount = 0f;
                 }
 
-                spriteBatch.Draw(black, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * fadeAmount);
+                spriteBatch.Draw(black, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * fadeAmount);
 
                 currentUFO.Draw(spriteBatch, currentCamera);
             }
@@ -94,29 +94,29 @@ namespace Abduction
 
             if (this.normalLevelIntroFade > 0f && Program.CurrentGameObject.CurrentGameState != GameObject.GameState.Editor)
             {
-                float opacity = this.normalLevelIntroFade / 3f;
+                float opacity = this.normalLevelIntroFade / NORMAL_INTRO_TIME;
                 if (Program.CurrentGameObject.ScoreAttack)
                 {
-                    spriteBatch.Draw(this.scoreAttackIntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                    spriteBatch.Draw(this.scoreAttackIntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                 }
                 else
                 {
                     switch (Program.CurrentGameObject.CurrentLevelNumber)
                     {
                         case (1):
-                            spriteBatch.Draw(this.level1IntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                            spriteBatch.Draw(this.level1IntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                             break;
                         case (2):
-                            spriteBatch.Draw(this.level2IntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                            spriteBatch.Draw(this.level2IntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                             break;
                         case (3):
-                            spriteBatch.Draw(this.level3IntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                            spriteBatch.Draw(this.level3IntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                             break;
                         case (4):
-                            spriteBatch.Draw(this.level4IntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                            spriteBatch.Draw(this.level4IntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                             break;
                         case (5):
-                            spriteBatch.Draw(this.level5IntroFullScreen, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * opacity);
+                            spriteBatch.Draw(this.level5IntroFullScreen, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * opacity);
                             break;
                     }
                 }
@@ -262,7 +262,7 @@ namespace Abduction
                 //Display trial message box.
                 if (this.trialMessageTimer > 0)
                 {
-                    spriteBatch.Draw(this.black, new Rectangle(0, 90, 1280, 105), new Color(1f, 1f, 1f) * 0.75f);
+                    spriteBatch.Draw(this.black, new Rectangle(0, 90, GameObject.WINDOW_WIDTH, 105), new Color(1f, 1f, 1f) * 0.75f);
                     GameObject.DrawCentered(this.saveErrorSpriteFont, "End of Trial Score Attack.", 100, Color.Red, spriteBatch);
                     GameObject.DrawCentered(this.saveErrorSpriteFont, "Full version has many more enemies.", 140, Color.Red, spriteBatch);
                 }
@@ -275,7 +275,7 @@ namespace Abduction
         {
             int menuXPosition = 640 - menuBackground.Width / 2;
 
-            spriteBatch.Draw(black, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * 0.5f);
+            spriteBatch.Draw(black, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * 0.5f);
 
             spriteBatch.Draw(this.pauseMenuBackground, new Rectangle(menuXPosition, 240, this.pauseMenuBackground.Width, this.pauseMenuBackground.Height), Color.White);
 
@@ -341,7 +341,7 @@ namespace Abduction
         {
             int menuXPosition = 640 - menuBackground.Width / 2;
 
-            spriteBatch.Draw(black, new Rectangle(0, 0, 1280, 720), new Color(1f, 1f, 1f) * 0.5f);
+            spriteBatch.Draw(black, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), new Color(1f, 1f, 1f) * 0.5f);
 
             spriteBatch.Draw(this.gameOverMenuBackground, new Rectangle(menuXPosition, 240, this.gameOverMenuBackground.Width, this.gameOverMenuBackground.Height), Color.White);
 
@@ -395,7 +395,7 @@ namespace Abduction
             if(introTimer < 1.2f)
             {
                 Color colorFade = new Color(1f, 1f, 1f) * (1 - introTimer + 0.2f);
-                spriteBatch.Draw(black, new Rectangle(0, 0, 1280, 720), colorFade);
+                spriteBatch.Draw(black, new Rectangle(0, 0, GameObject.WINDOW_WIDTH, GameObject.WINDOW_HEIGHT), colorFade);
             }
             
 

@@ -205,7 +205,7 @@ namespace Abduction
                 {
                     // Showing the error message
                     Program.fileSaveMessage = "Unable to load high scores data from storage device.";
-                    Program.fileSaveErrorTimer = 3.0f;
+                    Program.fileSaveErrorTimer = FILE_SAVE_INITIAL_TIME;
                 }
             }
         }

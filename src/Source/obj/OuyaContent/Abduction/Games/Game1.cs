@@ -77,7 +77,7 @@ namespace Abduction
         }
         private void LoadStoryLevel()
         {
-            normalLevelIntroFade = 3f;
+            normalLevelIntroFade = NORMAL_INTRO_TIME;
             currentUFO.LevelReset();
             rescueUFO.CurrentStatus = UFO.Status.Disabled;
             if (Program.CurrentGameObject.ScoreAttack)
@@ -86,7 +86,7 @@ namespace Abduction
             }
             currentEvents.Clear();
             currentEvents.CurrentEvent = 0;
-            introTimer = 8f;
+            introTimer = INTRO_TIME;
             startingLevel = true;
             currentUFO.EnableObjectBeam = true;
             currentUFO.EnableTractorBeam = true;
@@ -119,49 +119,36 @@ namespace Abduction
                     currentEnemies.EnableShooting = false;
                     currentUFO.EnableTurbo = false;
 
-                    Event e1 = new Event(Content, Event.EventType.FlyToBoxes);
-                    currentEvents.Add(e1);
+                    currentEvents.Add(new Event(Content, Event.EventType.FlyToBoxes));
 
-                    Event e2 = new Event(Content, Event.EventType.UseTurbo);
-                    currentEvents.Add(e2);
+                    currentEvents.Add(new Event(Content, Event.EventType.UseTurbo));
 
-                    Event e3 = new Event(Content, Event.EventType.PickUpRocks);
-                    currentEvents.Add(e3);
+                    currentEvents.Add(new Event(Content, Event.EventType.PickUpRocks));
 
-                    Event e4 = new Event(Content, Event.EventType.PickUpAliens);
-                    currentEvents.Add(e4);
+                    currentEvents.Add(new Event(Content, Event.EventType.PickUpAliens));
 
-                    Event e5 = new Event(Content, Event.EventType.FlashBomb);
-                    currentEvents.Add(e5);
+                    currentEvents.Add(new Event(Content, Event.EventType.FlashBomb));
 
-                    Event e6 = new Event(Content, Event.EventType.TutorialComplete);
-                    currentEvents.Add(e6);
+                    currentEvents.Add(new Event(Content, Event.EventType.TutorialComplete));
 
                     currentLevel.LoadLevelByName("level1.txt", currentUFO, currentEnemies, currentLevel, currentEvents, Content, false, false, Program.SoundBank);
                     break;
                 case 2:
                     currentEnemies.EnableShooting = false;
 
-                    Event e7 = new Event(Content, Event.EventType.KillBirds);
-                    currentEvents.Add(e7);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillBirds));
 
-                    Event e8 = new Event(Content, Event.EventType.AbductFiveCows);
-                    currentEvents.Add(e8);
+                    currentEvents.Add(new Event(Content, Event.EventType.AbductFiveCows));
 
-                    Event e9 = new Event(Content, Event.EventType.AbductMoreCows);
-                    currentEvents.Add(e9);
+                    currentEvents.Add(new Event(Content, Event.EventType.AbductMoreCows));
 
-                    Event e10 = new Event(Content, Event.EventType.DropObjectOnFarmers);
-                    currentEvents.Add(e10);
+                    currentEvents.Add(new Event(Content, Event.EventType.DropObjectOnFarmers));
 
-                    Event e11 = new Event(Content, Event.EventType.KillFiveFarmers);
-                    currentEvents.Add(e11);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillFiveFarmers));
 
-                    Event e12 = new Event(Content, Event.EventType.PickupTruckAttack);
-                    currentEvents.Add(e12);
+                    currentEvents.Add(new Event(Content, Event.EventType.PickupTruckAttack));
 
-                    Event e13 = new Event(Content, Event.EventType.Level1Complete);
-                    currentEvents.Add(e13);
+                    currentEvents.Add(new Event(Content, Event.EventType.Level1Complete));
 
                     currentLevel.LoadLevelByName("level2.txt", currentUFO, currentEnemies, currentLevel, currentEvents, Content, false, false, Program.SoundBank);
 
@@ -174,26 +161,19 @@ namespace Abduction
                     }
                     break;
                 case 3:
-                    Event e14 = new Event(Content, Event.EventType.DestroyBeer);
-                    currentEvents.Add(e14);
+                    currentEvents.Add(new Event(Content, Event.EventType.DestroyBeer));
 
-                    Event e15 = new Event(Content, Event.EventType.AbductCheerleaders);
-                    currentEvents.Add(e15);
+                    currentEvents.Add(new Event(Content, Event.EventType.AbductCheerleaders));
 
-                    Event e16 = new Event(Content, Event.EventType.TurboThroughShots);
-                    currentEvents.Add(e16);
+                    currentEvents.Add(new Event(Content, Event.EventType.TurboThroughShots));
 
-                    Event e17 = new Event(Content, Event.EventType.KillJocks);
-                    currentEvents.Add(e17);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillJocks));
 
-                    Event e18 = new Event(Content, Event.EventType.DropRockHigh);
-                    currentEvents.Add(e18);
+                    currentEvents.Add(new Event(Content, Event.EventType.DropRockHigh));
 
-                    Event e19 = new Event(Content, Event.EventType.KillMascot);
-                    currentEvents.Add(e19);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillMascot));
 
-                    Event e20 = new Event(Content, Event.EventType.Level2Complete);
-                    currentEvents.Add(e20);
+                    currentEvents.Add(new Event(Content, Event.EventType.Level2Complete));
 
                     currentLevel.LoadLevelByName("level3.txt", currentUFO, currentEnemies, currentLevel, currentEvents, Content, false, false, Program.SoundBank);
 
@@ -206,26 +186,19 @@ namespace Abduction
                     }
                     break;
                 case 4:
-                    Event e21 = new Event(Content, Event.EventType.AbductTownspeople);
-                    currentEvents.Add(e21);
+                    currentEvents.Add(new Event(Content, Event.EventType.AbductTownspeople));
 
-                    Event e22 = new Event(Content, Event.EventType.DoubleAbduction);
-                    currentEvents.Add(e22);
+                    currentEvents.Add(new Event(Content, Event.EventType.DoubleAbduction));
 
-                    Event e23 = new Event(Content, Event.EventType.BlockShots);
-                    currentEvents.Add(e23);
+                    currentEvents.Add(new Event(Content, Event.EventType.BlockShots));
 
-                    Event e24 = new Event(Content, Event.EventType.StackBlocks);
-                    currentEvents.Add(e24);
+                    currentEvents.Add(new Event(Content, Event.EventType.StackBlocks));
 
-                    Event e25 = new Event(Content, Event.EventType.KillPolice);
-                    currentEvents.Add(e25);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillPolice));
 
-                    Event e26 = new Event(Content, Event.EventType.DestroyHelicopter);
-                    currentEvents.Add(e26);
+                    currentEvents.Add(new Event(Content, Event.EventType.DestroyHelicopter));
 
-                    Event e27 = new Event(Content, Event.EventType.Level3Complete);
-                    currentEvents.Add(e27);
+                    currentEvents.Add(new Event(Content, Event.EventType.Level3Complete));
 
                     currentLevel.LoadLevelByName("level4.txt", currentUFO, currentEnemies, currentLevel, currentEvents, Content, false, false, Program.SoundBank);
 
@@ -244,23 +217,17 @@ namespace Abduction
                     rescueUFO.Speed = Vector2.Zero;
                     rescueUFO.StraightLinePath = true;
 
-                    Event e28 = new Event(Content, Event.EventType.DestroyTurrents);
-                    currentEvents.Add(e28);
+                    currentEvents.Add(new Event(Content, Event.EventType.DestroyTurrents));
 
-                    Event e29 = new Event(Content, Event.EventType.KillSoldiers);
-                    currentEvents.Add(e29);
+                    currentEvents.Add(new Event(Content, Event.EventType.KillSoldiers));
 
-                    Event e30 = new Event(Content, Event.EventType.RescueAliens);
-                    currentEvents.Add(e30);
+                    currentEvents.Add(new Event(Content, Event.EventType.RescueAliens));
 
-                    Event e31 = new Event(Content, Event.EventType.DestroyBunker);
-                    currentEvents.Add(e31);
+                    currentEvents.Add(new Event(Content, Event.EventType.DestroyBunker));
 
-                    Event e32 = new Event(Content, Event.EventType.DestroyTank);
-                    currentEvents.Add(e32);
+                    currentEvents.Add(new Event(Content, Event.EventType.DestroyTank));
 
-                    Event e33 = new Event(Content, Event.EventType.Level4Complete);
-                    currentEvents.Add(e33);
+                    currentEvents.Add(new Event(Content, Event.EventType.Level4Complete));
 
                     currentLevel.LoadLevelByName("level5.txt", currentUFO, currentEnemies, currentLevel, currentEvents, Content, false, false, Program.SoundBank);
 

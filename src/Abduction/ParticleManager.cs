@@ -150,11 +150,11 @@ namespace Abduction
 			double currentXValue;		
 			double currentYValue;
 		
-			int randomNumber2;		
-			int randomNumber3;
+			int flipX;		
+			int flipY;
 			
-			float aValue;		
-			float bValue;
+			float directionX;		
+			float directionY;
 		
 			//Copy the list so that there is no modifying a list that its enumerating over
 			foreach(Particle currentParticle in ListOfParticles.ToList())
@@ -319,20 +319,20 @@ namespace Abduction
 					newRandom.NextDouble();
 											
 					//Random numbers
-					randomNumber2 = newRandom.Next(2);					
-					randomNumber3 = newRandom.Next(2);
+					flipX = newRandom.Next(2);					
+					flipY = newRandom.Next(2);
 					
-					if(randomNumber2 == 0)					
-						aValue = (float)currentXValue;					
+					if(flipX == 0)					
+						directionX = (float)currentXValue;					
 					else					
-						aValue = (float)currentXValue * (-1);
+						directionX = (float)currentXValue * (-1);
 					
-					if(randomNumber3 == 0)					
-						bValue = (float)currentYValue;					
+					if(flipY == 0)					
+						directionY = (float)currentYValue;					
 					else					
-						bValue = (float)currentYValue * (-1);
+						directionY = (float)currentYValue * (-1);
 					
-					currentParticle.Direction = new Vector2(aValue,bValue);
+					currentParticle.Direction = new Vector2(directionX,directionY);
 					
 										
 					currentParticle.PreviousPosition1 = currentParticle.Position;					

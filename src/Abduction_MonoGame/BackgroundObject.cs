@@ -16,7 +16,7 @@ namespace Abduction
         private List<Texture2D> textureList;
         public int BackgroundObjectID { get; set; }
         private Color drawColor;
-        private int frameCount;
+        private int currentFrame;
         private float frameTime;
         private float nextFrameTime;
         #endregion
@@ -29,7 +29,7 @@ namespace Abduction
             BackgroundObjectID = backgroundObjectID;
             drawColor = Color.White;
             textureList = new List<Texture2D>();
-            frameCount = 0;
+            currentFrame = 0;
 
             switch (backgroundObjectID)
             {
@@ -99,12 +99,9 @@ namespace Abduction
                     Speed = new Vector2(30, 0);
                     break;
                 case 20:
-                    Texture2D tempTexture1 = contentManager.Load<Texture2D>("BackgroundObjects\\CampFire1");
-                    Texture2D tempTexture2 = contentManager.Load<Texture2D>("BackgroundObjects\\CampFire2");
-                    Texture2D tempTexture3 = contentManager.Load<Texture2D>("BackgroundObjects\\CampFire3");
-                    textureList.Add(tempTexture1);
-                    textureList.Add(tempTexture2);
-                    textureList.Add(tempTexture3);
+                    textureList.Add(contentManager.Load<Texture2D>("BackgroundObjects\\CampFire1"));
+                    textureList.Add(contentManager.Load<Texture2D>("BackgroundObjects\\CampFire2"));
+                    textureList.Add(contentManager.Load<Texture2D>("BackgroundObjects\\CampFire3"));
                     frameTime = 0.0f;
                     nextFrameTime = 0.15f;
                     break;
@@ -247,7 +244,7 @@ namespace Abduction
                 }
                 else
                 {
-                    spriteBatch.Draw(textureList[frameCount], new Rectangle(Convert.ToInt32(currentCamera.GetDrawPosition(Position).X), Convert.ToInt32(currentCamera.GetDrawPosition(Position).Y), textureList[frameCount].Width, textureList[frameCount].Height), drawColor);
+                    spriteBatch.Draw(textureList[currentFrame], new Rectangle(Convert.ToInt32(currentCamera.GetDrawPosition(Position).X), Convert.ToInt32(currentCamera.GetDrawPosition(Position).Y), textureList[currentFrame].Width, textureList[currentFrame].Height), drawColor);
                 }
             }
             else if (isParallax1)
@@ -268,12 +265,12 @@ namespace Abduction
 
                 if (frameTime > nextFrameTime)
                 {
-                    frameCount++;
+                    currentFrame++;
                     frameTime = 0.0f;
 
-                    if (frameCount > (textureList.Count - 1))
+                    if (currentFrame > (textureList.Count - 1))
                     {
-                        frameCount = 0;
+                        currentFrame = 0;
                     }
                 }
             }

@@ -45,7 +45,7 @@ namespace Abduction
 		private int currentFrame;
 		private int maxFrames;
 		private float previousPositionCount;
-		private float SAVE_POSITION_TIMER = (float)(0.5f/20.0f);
+		private float SAVE_POSITION_TIMER = 0.5f/20.0f;
 		private float animationTimer;
 		private float initialFrameTime;
 		private Vector2 collissionPosition;
@@ -80,37 +80,37 @@ namespace Abduction
 			this.particleType = Particle.ParticleType.Item;
 
 			//load the shot texture
-			switch(initialShotType)
+			switch(this.CurrentShotType)
 			{
-			case 1:
+			case ShotType.FarmerShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\farmerShot");
 				this.Speed = new Vector2(450.0f, 450.0f);
 				this.damageAmount = 50;
 				this.particleCount = 50;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 2:
+			case ShotType.MascotShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\mascotShot");
 				this.Speed = new Vector2(500.0f, 500.0f);
 				this.damageAmount = 100;
 				this.particleCount = 100;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 3:
+			case ShotType.TurrentShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\TurrentShot");
 				this.Speed = new Vector2(600.0f, 600.0f);
 				this.damageAmount = 100;
 				this.particleCount = 60;
 				this.particleType = Particle.ParticleType.Turrent;
 				break;
-			case 4:
+			case ShotType.HelicopterShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\farmerShot");
 				this.Speed = new Vector2(500.0f, 500.0f);
 				this.damageAmount = 75;
 				this.particleCount = 50;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 5:
+			case ShotType.FlashBomb:
 				this.PlayerShot = true;
 				this.ShotTexture1 = contentManager.Load<Texture2D>("UFO\\FlashBomb1");
 				this.ShotTexture2 = contentManager.Load<Texture2D>("UFO\\FlashBomb2");
@@ -119,33 +119,33 @@ namespace Abduction
 				this.Speed = new Vector2(0.0f, -500.0f);
 				this.damageAmount = 75;
 				this.maxFrames = 4;
-				this.initialFrameTime = (float)0.25;
+				this.initialFrameTime = 0.25f;
 				this.animationTimer = this.initialFrameTime;
 				this.particleCount = 100;
 				this.particleType = Particle.ParticleType.FlashBomb;
 				break;
-			case 6:
+			case ShotType.TankShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\Tank1Shot");
 				this.Speed = new Vector2(1200.0f, 1200.0f);
 				this.damageAmount = 400;
 				this.particleCount = 100;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 7:
+			case ShotType.JockShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\JockShot");
 				this.Speed = new Vector2(450.0f, 450.0f);
 				this.damageAmount = 60;
 				this.particleCount = 50;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 8:
+			case ShotType.PoliceShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\JockShot");
 				this.Speed = new Vector2(450.0f, 450.0f);
 				this.damageAmount = 70;
 				this.particleCount = 50;
 				this.particleType = Particle.ParticleType.ShotHit;
 				break;
-			case 9:
+			case ShotType.ArmyShot:
 				this.ShotTexture1 = contentManager.Load<Texture2D>("Enemies\\ArmyShot");
 				this.Speed = new Vector2(500.0f, 500.0f);
 				this.damageAmount = 70;
@@ -241,7 +241,6 @@ namespace Abduction
 				float resultPositionY = this.Position.Y + (this.Direction.Y * this.Speed.Y * Program.ElapsedTime);
 				this.Position = new Vector2(resultPositionX, resultPositionY);
 				Rectangle shotRectangle = new Rectangle(Convert.ToInt32(this.Position.X), Convert.ToInt32(this.Position.Y), this.ShotTexture1.Width, this.ShotTexture1.Height);
-				Rectangle ufoBox = currentUFO.BoundingBox;
 
 				//check for ufo collission
 				this.CheckUFOShotCollission(currentUFO, soundBank);
@@ -316,7 +315,7 @@ namespace Abduction
 									{
 										if(flashBombRectangle.Intersects(currentEnemy.EnemyRectangle))
 										{
-											if(currentEnemy.DazeTimer <= (float)0)
+											if(currentEnemy.DazeTimer <= 0)
 											{
 												currentUFO.FlashBombHitCounter += 1;
 											}
@@ -400,7 +399,7 @@ namespace Abduction
 			
 			if(this.previousPositionCount > this.SAVE_POSITION_TIMER)
 			{
-				this.previousPositionCount = (float)0;
+				this.previousPositionCount = 0;
 				this.PreviousPosition3 = this.PreviousPosition2;
 				this.PreviousPosition2 = this.PreviousPosition1;
 				this.PreviousPosition1 = this.Position;

@@ -36,11 +36,11 @@ namespace Abduction {
 
                 double random3 = newRandom.NextDouble();
 
-                int addendum = newRandom.Next(2);
+                int flipX = newRandom.Next(2);
 
-                int addendum2 = newRandom.Next(2);
+                int flipY = newRandom.Next(2);
 
-                if (addendum == 0) {
+                if (flipX == 0) {
 
                     randomX = (float)random;
 
@@ -49,7 +49,7 @@ namespace Abduction {
                     randomX = (float)random * -1;
                 }
 
-                if (addendum2 == 0 && initialParticleType != Particle.ParticleType.FlashBomb) {
+                if (flipY == 0 && initialParticleType != Particle.ParticleType.FlashBomb) {
 
                     randomY = (float) random2;
 
@@ -60,7 +60,7 @@ namespace Abduction {
 
                 Particle currentParticle = new Particle(initialParticleType, contentManager);
 
-                currentParticle.Direction = new Vector2((float)randomX, (float)randomY);
+                currentParticle.Direction = new Vector2(randomX, randomY);
                 currentParticle.Speed *= (float)random3;
                 currentParticle.MaxAlphaAmount = .75f;
 
@@ -151,9 +151,7 @@ namespace Abduction {
 
                     } else {
 
-                        int number = newRandom.Next(this.Items[i].SpreadXDistance);
-
-                        this.Items[i].Position = new Vector2(collissionObject.X + number, collissionObject.Y);
+                        this.Items[i].Position = new Vector2(collissionObject.X + newRandom.Next(this.Items[i].SpreadXDistance), collissionObject.Y);
 
                     }
                 }
@@ -166,17 +164,15 @@ namespace Abduction {
 
                 if (this.Items[i].Active == false) {
 
-                    Random rand = this.newRandom;
+                    int randomXOffset = newRandom.Next(0, 40);
 
-                    int randomValue1 = rand.Next(0, 40);
+                    int randomSpeedOffset = newRandom.Next(0, 150);
 
-                    int randomValue = rand.Next(0, 150);
-
-                    Vector2 position = new Vector2(currentLocation.X + 55 + randomValue1, currentLocation.Y + tractorBeamHeight + 65);
+                    Vector2 position = new Vector2(currentLocation.X + 55 + randomXOffset, currentLocation.Y + tractorBeamHeight + 65);
 
                     this.Items[i].Active = true;
 
-                    this.Items[i].Speed = new Vector2(0, BEAM_PARTICLE_INITIAL_SPEED + randomValue);
+                    this.Items[i].Speed = new Vector2(0, BEAM_PARTICLE_INITIAL_SPEED + randomSpeedOffset);
 
                     if (position.Y > 1115) {
 

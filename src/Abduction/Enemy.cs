@@ -687,19 +687,19 @@ namespace Abduction
                     Texture2D jockShootRight2 = contentManager.Load<Texture2D>("Enemies\\Jock2ShootingRight");
                     Texture2D jockShootLeft2 = contentManager.Load<Texture2D>("Enemies\\Jock2ShootingLeft");
 
-                    Texture2D jockWalkLeft10 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft0");
-                    Texture2D jockWalkLeft11 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft1");
-                    Texture2D jockWalkLeft12 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft2");
-                    Texture2D jockWalkLeft13 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft3");
-                    Texture2D jockWalkLeft14 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft4");
-                    Texture2D jockWalkLeft15 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft5");
+                    Texture2D jock2WalkLeft = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft0");
+                    Texture2D jock2WalkLeft2 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft1");
+                    Texture2D jock2WalkLeft3 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft2");
+                    Texture2D jock2WalkLeft4 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft3");
+                    Texture2D jock2WalkLeft5 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft4");
+                    Texture2D jock2WalkLeft6 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingLeft5");
 
-                    Texture2D jockWalkRight10 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight0");
-                    Texture2D jockWalkRight11 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight1");
-                    Texture2D jockWalkRight12 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight2");
-                    Texture2D jockWalkRight13 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight3");
-                    Texture2D jockWalkRight14 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight4");
-                    Texture2D jockWalkRight15 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight5");
+                    Texture2D jock2WalkRight = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight0");
+                    Texture2D jock2WalkRight2 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight1");
+                    Texture2D jock2WalkRight3 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight2");
+                    Texture2D jock2WalkRight4 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight3");
+                    Texture2D jock2WalkRight5 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight4");
+                    Texture2D jock2WalkRight6 = contentManager.Load<Texture2D>("Enemies\\Jock2WalkingRight5");
 
                     Texture2D jock2DazedLeft = contentManager.Load<Texture2D>("Enemies\\Jock2DazedLeft0");
                     Texture2D jock2DazedLeft2 = contentManager.Load<Texture2D>("Enemies\\Jock2DazedLeft1");
@@ -711,19 +711,19 @@ namespace Abduction
                     Texture2D jock2DazedRight3 = contentManager.Load<Texture2D>("Enemies\\Jock2DazedRight2");
                     Texture2D jock2DazedRight4 = contentManager.Load<Texture2D>("Enemies\\Jock2DazedRight3");
 
-                    walkingLeftTextures.Add(jockWalkLeft10);
-                    walkingLeftTextures.Add(jockWalkLeft11);
-                    walkingLeftTextures.Add(jockWalkLeft12);
-                    walkingLeftTextures.Add(jockWalkLeft13);
-                    walkingLeftTextures.Add(jockWalkLeft14);
-                    walkingLeftTextures.Add(jockWalkLeft15);
+                    walkingLeftTextures.Add(jock2WalkLeft);
+                    walkingLeftTextures.Add(jock2WalkLeft2);
+                    walkingLeftTextures.Add(jock2WalkLeft3);
+                    walkingLeftTextures.Add(jock2WalkLeft4);
+                    walkingLeftTextures.Add(jock2WalkLeft5);
+                    walkingLeftTextures.Add(jock2WalkLeft6);
 
-                    walkingRightTextures.Add(jockWalkRight10);
-                    walkingRightTextures.Add(jockWalkRight11);
-                    walkingRightTextures.Add(jockWalkRight12);
-                    walkingRightTextures.Add(jockWalkRight13);
-                    walkingRightTextures.Add(jockWalkRight14);
-                    walkingRightTextures.Add(jockWalkRight15);
+                    walkingRightTextures.Add(jock2WalkRight);
+                    walkingRightTextures.Add(jock2WalkRight2);
+                    walkingRightTextures.Add(jock2WalkRight3);
+                    walkingRightTextures.Add(jock2WalkRight4);
+                    walkingRightTextures.Add(jock2WalkRight5);
+                    walkingRightTextures.Add(jock2WalkRight6);
 
                     shootingLeftTextures.Add(jockShootLeft2);
                     shootingRightTextures.Add(jockShootRight2);
@@ -780,24 +780,24 @@ namespace Abduction
                     dazeAmount = 3.0f;
                     Weight = 0.0f;
 
-                    Texture2D birdFlyRight1 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft0");
-                    Texture2D birdFlyRight2 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft1");
-                    Texture2D birdFlyRight3 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft2");
+                    Texture2D birdFlyLeft1 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft0");
+                    Texture2D birdFlyLeft2 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft1");
+                    Texture2D birdFlyLeft3 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsLeft2");
 
-                    flyingLeftTextures.Add(birdFlyRight1);
-                    flyingLeftTextures.Add(birdFlyRight2);
-                    flyingLeftTextures.Add(birdFlyRight3);
+                    flyingLeftTextures.Add(birdFlyLeft1);
+                    flyingLeftTextures.Add(birdFlyLeft2);
+                    flyingLeftTextures.Add(birdFlyLeft3);
 
-                    Texture2D birdFlyLeft1 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight0");
-                    Texture2D birdFlyLeft2 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight1");
-                    Texture2D birdFlyLeft3 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight2");
+                    Texture2D birdFlyRight1 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight0");
+                    Texture2D birdFlyRight2 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight1");
+                    Texture2D birdFlyRight3 = contentManager.Load<Texture2D>("Enemies\\Bird1WingsRight2");
 
-                    flyingRightTextures.Add(birdFlyLeft1);
-                    flyingRightTextures.Add(birdFlyLeft2);
-                    flyingRightTextures.Add(birdFlyLeft3);
+                    flyingRightTextures.Add(birdFlyRight1);
+                    flyingRightTextures.Add(birdFlyRight2);
+                    flyingRightTextures.Add(birdFlyRight3);
 
-                    dimensions = new Vector2(birdFlyRight1.Width, birdFlyRight1.Height);
-                    previousTexture = birdFlyLeft1;
+                    dimensions = new Vector2(birdFlyLeft1.Width, birdFlyLeft1.Height);
+                    previousTexture = birdFlyRight1;
 
                     CurrentMovementState = MovementState.Flying;
                     PreviousMovementState = MovementState.Flying;
@@ -810,8 +810,8 @@ namespace Abduction
                     deathParticleType = Particle.ParticleType.BirdKilled;
                     currentEnemyClass = EnemyClass.Bird;
 
-                    Width = birdFlyRight1.Width;
-                    Height = birdFlyRight1.Height;
+                    Width = birdFlyLeft1.Width;
+                    Height = birdFlyLeft1.Height;
                     break;
 
                 case EnemyType.RedBird:
@@ -824,24 +824,24 @@ namespace Abduction
                     dazeAmount = 3.0f;
                     Weight = 0.0f;
 
-                    Texture2D redBirdFlyRight1 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft0");
-                    Texture2D redBirdFlyRight2 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft1");
-                    Texture2D redBirdFlyRight3 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft2");
+                    Texture2D redBirdFlyLeft1 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft0");
+                    Texture2D redBirdFlyLeft2 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft1");
+                    Texture2D redBirdFlyLeft3 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsLeft2");
 
-                    flyingLeftTextures.Add(redBirdFlyRight1);
-                    flyingLeftTextures.Add(redBirdFlyRight2);
-                    flyingLeftTextures.Add(redBirdFlyRight3);
+                    flyingLeftTextures.Add(redBirdFlyLeft1);
+                    flyingLeftTextures.Add(redBirdFlyLeft2);
+                    flyingLeftTextures.Add(redBirdFlyLeft3);
 
-                    Texture2D redBirdFlyLeft1 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight0");
-                    Texture2D redBirdFlyLeft2 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight1");
-                    Texture2D redBirdFlyLeft3 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight2");
+                    Texture2D redBirdFlyRight1 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight0");
+                    Texture2D redBirdFlyRight2 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight1");
+                    Texture2D redBirdFlyRight3 = contentManager.Load<Texture2D>("Enemies\\Bird2WingsRight2");
 
-                    flyingRightTextures.Add(redBirdFlyLeft1);
-                    flyingRightTextures.Add(redBirdFlyLeft2);
-                    flyingRightTextures.Add(redBirdFlyLeft3);
+                    flyingRightTextures.Add(redBirdFlyRight1);
+                    flyingRightTextures.Add(redBirdFlyRight2);
+                    flyingRightTextures.Add(redBirdFlyRight3);
 
-                    dimensions = new Vector2(redBirdFlyRight1.Width, redBirdFlyRight1.Height);
-                    previousTexture = redBirdFlyLeft1;
+                    dimensions = new Vector2(redBirdFlyLeft1.Width, redBirdFlyLeft1.Height);
+                    previousTexture = redBirdFlyRight1;
 
                     CurrentMovementState = MovementState.Flying;
                     PreviousMovementState = MovementState.Flying;
@@ -854,8 +854,8 @@ namespace Abduction
                     deathParticleType = Particle.ParticleType.BirdKilled;
                     currentEnemyClass = EnemyClass.Bird;
 
-                    Width = redBirdFlyRight1.Width;
-                    Height = redBirdFlyRight1.Height;
+                    Width = redBirdFlyLeft1.Width;
+                    Height = redBirdFlyLeft1.Height;
                     break;
 
                 case EnemyType.Bat1:
@@ -1576,58 +1576,58 @@ namespace Abduction
                     shootingLeftTextures.Add(armySoldierShootLeft2);
                     shootingRightTextures.Add(armySoldierShootRight2);
 
-                    Texture2D armySoldierWalkLeft22 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft0");
-                    Texture2D armySoldierWalkLeft32 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft1");
-                    Texture2D armySoldierWalkLeft42 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft2");
-                    Texture2D armySoldierWalkLeft52 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft3");
-                    Texture2D armySoldierWalkLeft62 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft4");
-                    Texture2D armySoldierWalkLeft72 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft5");
+                    Texture2D armySoldier2WalkLeft = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft0");
+                    Texture2D armySoldier2WalkLeft2 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft1");
+                    Texture2D armySoldier2WalkLeft3 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft2");
+                    Texture2D armySoldier2WalkLeft4 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft3");
+                    Texture2D armySoldier2WalkLeft5 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft4");
+                    Texture2D armySoldier2WalkLeft6 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingLeft5");
 
-                    Texture2D armySoldierWalkRight92 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight0");
-                    Texture2D armySoldierWalkRight2222 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight1");
-                    Texture2D armySoldierWalkRight32222 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight2");
-                    Texture2D armySoldierWalkRight422 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight3");
-                    Texture2D armySoldierWalkRight522 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight4");
-                    Texture2D armySoldierWalkRight622 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight5");
+                    Texture2D armySoldier2WalkRight = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight0");
+                    Texture2D armySoldier2WalkRight2 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight1");
+                    Texture2D armySoldier2WalkRight3 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight2");
+                    Texture2D armySoldier2WalkRight4 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight3");
+                    Texture2D armySoldier2WalkRight5 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight4");
+                    Texture2D armySoldier2WalkRight6 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2WalkingRight5");
 
-                    Texture2D armySoldierDazedLeft222 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft0");
-                    Texture2D armySoldierDazedLeft23 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft1");
-                    Texture2D armySoldierDazedLeft33 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft2");
-                    Texture2D armySoldierDazedLeft43 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft3");
+                    Texture2D armySoldier2DazedLeft = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft0");
+                    Texture2D armySoldier2DazedLeft2 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft1");
+                    Texture2D armySoldier2DazedLeft3 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft2");
+                    Texture2D armySoldier2DazedLeft4 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedLeft3");
 
-                    dazedLeftTextures.Add(armySoldierDazedLeft222);
-                    dazedLeftTextures.Add(armySoldierDazedLeft23);
-                    dazedLeftTextures.Add(armySoldierDazedLeft33);
-                    dazedLeftTextures.Add(armySoldierDazedLeft43);
+                    dazedLeftTextures.Add(armySoldier2DazedLeft);
+                    dazedLeftTextures.Add(armySoldier2DazedLeft2);
+                    dazedLeftTextures.Add(armySoldier2DazedLeft3);
+                    dazedLeftTextures.Add(armySoldier2DazedLeft4);
 
-                    Texture2D armySoldierDazedRight222 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight0");
-                    Texture2D armySoldierDazedRight23 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight1");
-                    Texture2D armySoldierDazedRight33 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight2");
-                    Texture2D armySoldierDazedRight43 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight3");
+                    Texture2D armySoldier2DazedRight = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight0");
+                    Texture2D armySoldier2DazedRight2 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight1");
+                    Texture2D armySoldier2DazedRight3 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight2");
+                    Texture2D armySoldier2DazedRight4 = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2DazedRight3");
 
-                    dazedRightTextures.Add(armySoldierDazedRight222);
-                    dazedRightTextures.Add(armySoldierDazedRight23);
-                    dazedRightTextures.Add(armySoldierDazedRight33);
-                    dazedRightTextures.Add(armySoldierDazedRight43);
+                    dazedRightTextures.Add(armySoldier2DazedRight);
+                    dazedRightTextures.Add(armySoldier2DazedRight2);
+                    dazedRightTextures.Add(armySoldier2DazedRight3);
+                    dazedRightTextures.Add(armySoldier2DazedRight4);
 
                     Texture2D armySoldier2FallingRight = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2FallingRight");
                     Texture2D armySoldier2FallingLeft = contentManager.Load<Texture2D>("Enemies\\ArmySoldier2FallingLeft");
                     fallingRightTextures.Add(armySoldier2FallingRight);
                     fallingLeftTextures.Add(armySoldier2FallingLeft);
 
-                    walkingLeftTextures.Add(armySoldierWalkLeft22);
-                    walkingLeftTextures.Add(armySoldierWalkLeft32);
-                    walkingLeftTextures.Add(armySoldierWalkLeft42);
-                    walkingLeftTextures.Add(armySoldierWalkLeft52);
-                    walkingLeftTextures.Add(armySoldierWalkLeft62);
-                    walkingLeftTextures.Add(armySoldierWalkLeft72);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft2);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft3);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft4);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft5);
+                    walkingLeftTextures.Add(armySoldier2WalkLeft6);
 
-                    walkingRightTextures.Add(armySoldierWalkRight92);
-                    walkingRightTextures.Add(armySoldierWalkRight2222);
-                    walkingRightTextures.Add(armySoldierWalkRight32222);
-                    walkingRightTextures.Add(armySoldierWalkRight422);
-                    walkingRightTextures.Add(armySoldierWalkRight522);
-                    walkingRightTextures.Add(armySoldierWalkRight622);
+                    walkingRightTextures.Add(armySoldier2WalkRight);
+                    walkingRightTextures.Add(armySoldier2WalkRight2);
+                    walkingRightTextures.Add(armySoldier2WalkRight3);
+                    walkingRightTextures.Add(armySoldier2WalkRight4);
+                    walkingRightTextures.Add(armySoldier2WalkRight5);
+                    walkingRightTextures.Add(armySoldier2WalkRight6);
 
                     dimensions = new Vector2(armySoldierShootRight2.Width, armySoldierShootRight2.Height);
                     previousTexture = armySoldierShootRight2;

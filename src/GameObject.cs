@@ -91,9 +91,8 @@ namespace Abduction
         public static void DrawCentered(SpriteFont spriteFont, String myText, int yPosition,
             Color drawColor, SpriteBatch spriteBatch)
         {
-            int windowWidth = 1280;
             Vector2 sizeOfText = spriteFont.MeasureString(myText);
-            int xPosition = windowWidth / 2 - ((int)sizeOfText.X / 2);
+            int xPosition = WINDOW_WIDTH / 2 - ((int)sizeOfText.X / 2);
             spriteBatch.DrawString(spriteFont, myText, new Vector2(xPosition + 2, yPosition + 2), Color.Black);
             spriteBatch.DrawString(spriteFont, myText, new Vector2(xPosition, yPosition), drawColor);
         }

@@ -250,7 +250,7 @@ namespace Abduction
                     patrolDistance = 200.0f;
                     movementSpeed = new Vector2(5.0f, 0.0f);
                     ExpirationTime = 30.0f;
-                    WalkingTimer = INITIAL_IN_BEAM_FRAME_TIME;
+                    WalkingTimer = 0.35f;
 
                     Texture2D cowWalkRight = contentManager.Load<Texture2D>("Enemies\\Cow1WalkingRight0");
                     Texture2D cowWalkRight2 = contentManager.Load<Texture2D>("Enemies\\Cow1WalkingRight1");
@@ -334,7 +334,7 @@ namespace Abduction
                     patrolDistance = 200.0f;
                     movementSpeed = new Vector2(5.0f, 0.0f);
                     ExpirationTime = 30.0f;
-                    WalkingTimer = INITIAL_IN_BEAM_FRAME_TIME;
+                    WalkingTimer = 0.35f;
 
                     Texture2D cow2WalkRight = contentManager.Load<Texture2D>("Enemies\\Cow2WalkingRight0");
                     Texture2D cow2WalkRight2 = contentManager.Load<Texture2D>("Enemies\\Cow2WalkingRight1");
@@ -576,7 +576,7 @@ namespace Abduction
                     patrolDistance = 150.0f;
                     movementSpeed = new Vector2(50.0f, 0.0f);
                     EnableTime = 30.0f;
-                    initialEachShotTime = MASCOT_WALKING_FRAME_TIME;
+                    initialEachShotTime = 0.4f;
                     initialShootingTime = 0.8f;
                     initialPatrolTime = 2.5f;
 
@@ -681,7 +681,7 @@ namespace Abduction
                     movementSpeed = new Vector2(40.0f, 0.0f);
                     EnableTime = 30.0f;
                     initialEachShotTime = 0.25f;
-                    initialShootingTime = MASCOT_WALKING_FRAME_TIME;
+                    initialShootingTime = 0.4f;
                     initialPatrolTime = 3.0f;
 
                     Texture2D jockShootRight2 = contentManager.Load<Texture2D>("Enemies\\Jock2ShootingRight");
@@ -1204,7 +1204,7 @@ namespace Abduction
                     patrolDistance = 200.0f;
                     movementSpeed = new Vector2(50.0f, 0.0f);
                     EnableTime = 30.0f;
-                    initialEachShotTime = INITIAL_IN_BEAM_FRAME_TIME;
+                    initialEachShotTime = 0.35f;
 
                     Texture2D armySoldierShootRight = contentManager.Load<Texture2D>("Enemies\\ArmySoldier1ShootingRight");
                     Texture2D armySoldierShootLeft = contentManager.Load<Texture2D>("Enemies\\ArmySoldier1ShootingLeft");
@@ -1318,7 +1318,7 @@ namespace Abduction
                     patrolDistance = 200.0f;
                     movementSpeed = new Vector2(50.0f, 0.0f);
                     EnableTime = 30.0f;
-                    initialEachShotTime = INITIAL_IN_BEAM_FRAME_TIME;
+                    initialEachShotTime = 0.35f;
 
                     Texture2D policeMan1ShootRight = contentManager.Load<Texture2D>("Enemies\\Policeman1ShootingRight");
                     Texture2D policeMan1ShootLeft = contentManager.Load<Texture2D>("Enemies\\Policeman1ShootingLeft");
@@ -2616,7 +2616,7 @@ namespace Abduction
                     movementSpeed = new Vector2(50.0f, 0.0f);
                     EnableTime = 30.0f;
                     Speed = new Vector2(100.0f, 0.0f);
-                    WalkingTimer = FLYING_FRAME_TIME;
+                    WalkingTimer = 0.2f;
                     shotCooldownInitialAmount = 1.0f;
                     shotCooldown = shotCooldownInitialAmount;
 

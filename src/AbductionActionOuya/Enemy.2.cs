@@ -30,7 +30,7 @@ namespace Abduction
 			if (displayAbductionTimer > 0)
 			{
 				displayAbductionTimer -= Program.ElapsedTime;
-				abductionPosition = new Vector2(abductionPosition.X, abductionPosition.Y - Program.ElapsedTime * 50);
+				abductionPosition = new Vector2(abductionPosition.X, abductionPosition.Y - Program.ElapsedTime * ABDUCTION_MESSAGE_SPEED);
 			}
 
 			//the health cooldown
@@ -133,7 +133,7 @@ namespace Abduction
 											CurrentStatus = Status.Dead;
 
 											//spawn the abducted message (it moves up and disappears)
-											displayAbductionTimer = 1;
+											displayAbductionTimer = INITIAL_ABDUCTION_DISPLAY_TIME;
 
 											//helpless "loses their life" (so you can spawn the next one)
 											Vector2 startPosition = new Vector2(currentUFO.Position.X + currentUFO.Width / 2 - 25,
@@ -147,7 +147,7 @@ namespace Abduction
 											
 											//display message
 											this.abductionPosition = new Vector2(currentUFO.Position.X + currentUFO.Width / 2 - AbductedMessage.Width / 2,
-			                                     currentUFO.Position.Y - 50);
+			                                     currentUFO.Position.Y - ABDUCTION_DISPLAY_OFFSET);
 											
 											Position = initialPosition;
 											
@@ -287,8 +287,7 @@ namespace Abduction
 												Rectangle UFOCrouchNearRectangle = new Rectangle(Convert.ToInt32(Position.X - 200),
 												                                           Convert.ToInt32(Position.Y - 50),
 												                                           400, 100);
-												Rectangle UFORect = currentUFO.BoundingBox;
-												if (UFORect.Intersects(UFOCrouchNearRectangle))
+												if (currentUFO.BoundingBox.Intersects(UFOCrouchNearRectangle))
 												{
 													this.CurrentMovementState = MovementState.Ducking;
 												}
@@ -300,8 +299,7 @@ namespace Abduction
 										Rectangle NearUFORectangle = new Rectangle(Convert.ToInt32(Position.X - 300),
 										                                           Convert.ToInt32(Position.Y - 50),
 										                                           600, 100);
-										Rectangle UFORect1 = currentUFO.BoundingBox;
-										if (!UFORect1.Intersects(NearUFORectangle))
+										if (!currentUFO.BoundingBox.Intersects(NearUFORectangle))
 										{
 											CurrentMovementState = MovementState.Walking;
 										}
@@ -430,15 +428,15 @@ namespace Abduction
 												CurrentStatus = Status.Dead;
 
 												//spawn the abducted message (it moves up and disappears)
-												displayAbductionTimer = 1;
+												displayAbductionTimer = INITIAL_ABDUCTION_DISPLAY_TIME;
 
 												Vector2 startPosition = new Vector2(Position.X + this.Width/2,
-				                                    currentUFO.Position.Y - 50 + this.DoubleAbductedMessage.Height/2);
+				                                    currentUFO.Position.Y - ABDUCTION_DISPLAY_OFFSET + this.DoubleAbductedMessage.Height/2);
 												Program.CurrentParticleManager.StartParticles(startPosition, 75, Particle.ParticleType.Item);
 												
 												//display message
 												this.abductionPosition = new Vector2(currentUFO.Position.X + currentUFO.Width / 2 - AbductedMessage.Width / 2,
-				                                     currentUFO.Position.Y - 50);
+				                                     currentUFO.Position.Y - ABDUCTION_DISPLAY_OFFSET);
 												
 												Position = initialPosition;
 												
@@ -483,11 +481,11 @@ namespace Abduction
 									this.Speed = movementSpeed;
 									if (this.CurrentDirection.X == 1 && this.Speed.X < 0)
 									{
-										this.Speed = new Vector2(this.Speed.X + -1, this.Speed.Y);
+										this.Speed = new Vector2(this.Speed.X - 1, this.Speed.Y);
 									}
 									else if (this.CurrentDirection.X == -1 && this.Speed.X > 0)
 									{
-										this.Speed = new Vector2(this.Speed.X + -1, this.Speed.Y);
+										this.Speed = new Vector2(this.Speed.X - 1, this.Speed.Y);
 									}
 								}
 								else if (this.Speed.X == 0)
@@ -497,7 +495,7 @@ namespace Abduction
 								
 								CheckPatrolDistance(currentUFO);
 								CheckFlightDistance();
-								Vector2 newPosition1 = Position + this.Speed * this.CurrentDirection * Program.ElapsedTime;
+								Vector2 newPosition = Position + this.Speed * this.CurrentDirection * Program.ElapsedTime;
 								// ufo collission - kill the bird
 								if (currentUFO.BoundingBox.Intersects(EnemyRectangle))
 								{
@@ -515,7 +513,7 @@ namespace Abduction
 									if (currentEnemyType == Enemy.EnemyType.PoliceHelicopter)
 									{
 										UpdateHelicopterCollission(currentUFO, soundBank);
-										Position = newPosition1;
+										Position = newPosition;
 									}
 									else if (totalUFOSpeed > 25)
 									{
@@ -528,19 +526,19 @@ namespace Abduction
 									else
 									{
 										CurrentDirection *= -1;
-										newPosition1 = Position + this.Speed * this.CurrentDirection * Program.ElapsedTime;
-										Position = newPosition1;
+										newPosition = Position + this.Speed * this.CurrentDirection * Program.ElapsedTime;
+										Position = newPosition;
 									}
 								}
 								// level collission
 								else if (!CheckLevelCollission(currentLevel.LevelBlocks,
-												               new Rectangle(Convert.ToInt32(newPosition1.X),
-												                             Convert.ToInt32(newPosition1.Y),
+												               new Rectangle(Convert.ToInt32(newPosition.X),
+												                             Convert.ToInt32(newPosition.Y),
 												                             this.previousTexture.Width,
 												                             this.previousTexture.Height),
 												               collissionRectangles))
 								{
-									Position = newPosition1;
+									Position = newPosition;
 								}
 								else //change the direction if he can't walk in that direction
 								{

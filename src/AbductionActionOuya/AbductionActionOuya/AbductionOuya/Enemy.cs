@@ -87,7 +87,7 @@ namespace Abduction
                 else
                 {
                     y = 625 - arrowDownGreen.Height;
-                    bigY = y - TANK_Y_OFFSET;
+                    bigY = y - 50;
                 }
                 if (currentUFOHeight < y && onGround)
                 {
@@ -123,19 +123,19 @@ namespace Abduction
         public void Draw(SpriteBatch spriteBatch, Camera currentCamera, UFO currentUFO)
         {
             Rectangle cameraRectangle;
-            if (currentCamera.Zoom == 1.0f || currentCamera.Zoom == INITIAL_CHANGE_DIRECTION_TIME)
+            if (currentCamera.Zoom == 1.0f || currentCamera.Zoom == 1.25f)
             {
                 cameraRectangle = new Rectangle(Convert.ToInt32(currentCamera.Position.X - 1280),
                                                 Convert.ToInt32(currentCamera.Position.Y - 720),
-                                                Convert.ToInt32(2560),
-                                                Convert.ToInt32(1440));
+                                                2560,
+                                                1440);
             }
             else
             {
                 cameraRectangle = new Rectangle(Convert.ToInt32(currentCamera.Position.X - 1720),
                                                 Convert.ToInt32(currentCamera.Position.Y - 1200),
-                                                Convert.ToInt32(3440),
-                                                Convert.ToInt32(2400));
+                                                3440,
+                                                2400);
             }
 
             CurrentShots.Draw(spriteBatch, currentCamera);
@@ -170,11 +170,11 @@ namespace Abduction
                         {
                             if (CurrentDirection.X > 0)
                             {
-                                spriteBatch.Draw(fallingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                spriteBatch.Draw(fallingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                             }
                             else
                             {
-                                spriteBatch.Draw(fallingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                spriteBatch.Draw(fallingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                             }
                         }
                         else
@@ -188,27 +188,27 @@ namespace Abduction
                                     {
                                         if (CurrentDirection.X > 0)
                                         {
-                                            spriteBatch.Draw(dazedRightTextures[dazedIndex], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(dazedRightTextures[dazedIndex], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         else
                                         {
-                                            spriteBatch.Draw(dazedLeftTextures[dazedIndex], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(dazedLeftTextures[dazedIndex], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                     }
                                     else
                                     {
                                         if (CurrentDirection.X > 0)
                                         {
-                                            spriteBatch.Draw(walkingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(walkingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         else
                                         {
-                                            spriteBatch.Draw(walkingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(walkingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                     }
                                     break;
                                 case MovementState.Ducking:
-                                    spriteBatch.Draw(duckingTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                    spriteBatch.Draw(duckingTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                     break;
                                 case MovementState.Shooting:
                                     switch (currentEnemyType)
@@ -219,17 +219,17 @@ namespace Abduction
                                             {
                                                 if (currentUFO.Position.Y > 800)
                                                 {
-                                                    spriteBatch.Draw(rightShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(rightShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                                 else if (currentUFO.Position.Y > 600)
                                                 {
-                                                    spriteBatch.Draw(rightShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(rightShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                                 else
                                                 {
-                                                    spriteBatch.Draw(rightShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(rightShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                             }
@@ -237,17 +237,17 @@ namespace Abduction
                                             {
                                                 if (currentUFO.Position.Y > 800)
                                                 {
-                                                    spriteBatch.Draw(leftShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(leftShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                                 else if (currentUFO.Position.Y > 600)
                                                 {
-                                                    spriteBatch.Draw(leftShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(leftShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                                 else
                                                 {
-                                                    spriteBatch.Draw(leftShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                    spriteBatch.Draw(leftShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                                 }
                                             }
@@ -255,11 +255,11 @@ namespace Abduction
                                         default:
                                             if (CurrentDirection.X > 0)
                                             {
-                                                spriteBatch.Draw(shootingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(shootingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                             }
                                             else
                                             {
-                                                spriteBatch.Draw(shootingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(shootingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                             }
                                             break;
                                     }
@@ -267,11 +267,11 @@ namespace Abduction
                                 case MovementState.Falling:
                                     if (CurrentDirection.X > 0)
                                     {
-                                        spriteBatch.Draw(walkingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(walkingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                     }
                                     else
                                     {
-                                        spriteBatch.Draw(walkingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(walkingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                     }
                                     break;
                                 case MovementState.Captured:
@@ -279,11 +279,11 @@ namespace Abduction
                                     {
                                         if (!capturedDirectionLeft)
                                         {
-                                            spriteBatch.Draw(flyingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(flyingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         else
                                         {
-                                            spriteBatch.Draw(flyingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(flyingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         break;
                                     }
@@ -291,17 +291,17 @@ namespace Abduction
                                     {
                                         if (inBeamTextures.Count > 0)
                                         {
-                                            spriteBatch.Draw(inBeamTextures[inBeamFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(inBeamTextures[inBeamFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         else
                                         {
                                             if (capturedDirectionLeft)
                                             {
-                                                spriteBatch.Draw(walkingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(walkingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                             }
                                             else
                                             {
-                                                spriteBatch.Draw(walkingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(walkingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                         }
@@ -310,17 +310,17 @@ namespace Abduction
                                     {
                                         if (inBeamTextures.Count > 0)
                                         {
-                                            spriteBatch.Draw(inBeamTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                            spriteBatch.Draw(inBeamTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         }
                                         else
                                         {
                                             if (capturedDirectionLeft)
                                             {
-                                                spriteBatch.Draw(shootingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(shootingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                             }
                                             else
                                             {
-                                                spriteBatch.Draw(shootingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(shootingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                         }
@@ -330,46 +330,46 @@ namespace Abduction
                                 case MovementState.Flying:
                                     if (CurrentDirection.X > 0)
                                     {
-                                        spriteBatch.Draw(flyingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(flyingRightTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         if (currentEnemyType == Enemy.EnemyType.PoliceHelicopter)
                                         {
 
                                             if (currentUFO.Position.Y > Position.Y + 100)
                                             {
-                                                spriteBatch.Draw(rightShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(rightShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                             else if (currentUFO.Position.Y <= Position.Y + 100 && currentUFO.Position.Y > Position.Y - 100)
                                             {
-                                                spriteBatch.Draw(rightShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(rightShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                             else
                                             {
-                                                spriteBatch.Draw(rightShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(rightShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        spriteBatch.Draw(flyingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(flyingLeftTextures[currentFrame], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                         if (currentEnemyType == Enemy.EnemyType.PoliceHelicopter)
                                         {
 
                                             if (currentUFO.Position.Y > Position.Y + 100)
                                             {
-                                                spriteBatch.Draw(leftShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(leftShootingDown, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                             else if (currentUFO.Position.Y <= Position.Y + 100 && currentUFO.Position.Y > Position.Y - 100)
                                             {
-                                                spriteBatch.Draw(leftShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(leftShootingStraight, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                             else
                                             {
-                                                spriteBatch.Draw(leftShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                                spriteBatch.Draw(leftShootingUp, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
 
                                             }
                                         }
@@ -378,11 +378,11 @@ namespace Abduction
                                 case MovementState.Protecting:
                                     if (CurrentDirection.X > 0)
                                     {
-                                        spriteBatch.Draw(protectingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(protectingRightTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                     }
                                     else
                                     {
-                                        spriteBatch.Draw(protectingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color); ;
+                                        spriteBatch.Draw(protectingLeftTextures[0], new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(Position)).X + inBeamAdjustment), Convert.ToInt32((currentCamera.GetDrawPosition(Position)).Y + inBeamAdjustment), Convert.ToInt32(dimensions.X), Convert.ToInt32(dimensions.Y)), color);
                                     }
 
                                     break;
@@ -406,7 +406,7 @@ namespace Abduction
         {
             if (this.displayAbductionTimer > 0)
             {
-                Color tempColor = new Color(1f, 1f, 1f) * ((displayAbductionTimer) / 1.0f);
+                Color tempColor = new Color(1f, 1f, 1f) * (displayAbductionTimer / INITIAL_ABDUCTION_DISPLAY_TIME);
                 if (doubleAbduction)
                 {
                     spriteBatch.Draw(DoubleAbductedMessage, new Rectangle(Convert.ToInt32((currentCamera.GetDrawPosition(abductionPosition).X)), Convert.ToInt32((currentCamera.GetDrawPosition(abductionPosition).Y)), DoubleAbductedMessage.Width, DoubleAbductedMessage.Height), tempColor);

@@ -141,12 +141,12 @@ namespace Abduction
         {
             if (currentUFO.HitCooldown <= 0)
             {
-                currentUFO.Health -= TANK_Y_OFFSET;
+                currentUFO.Health -= 50;
                 soundBank.PlayCue("MetalHit");
                 currentUFO.Hit();
 
-                float xForce = DUCK_HEIGHT;
-                float yForce = DUCK_HEIGHT;
+                float xForce = 1000;
+                float yForce = 1000;
 
                 int Xdir = Convert.ToInt32(CurrentDirection.X);
                 int ydir = Convert.ToInt32(CurrentDirection.Y);
@@ -360,7 +360,7 @@ namespace Abduction
             }
             else
             {
-                capturedCounter = 0.25f;
+                capturedCounter = CAPTURE_ANIMATION_TIME;
                 capturedDirectionLeft = !capturedDirectionLeft;
             }
         }
@@ -555,7 +555,7 @@ namespace Abduction
                 Vector2 gibPosition = new Vector2(Position.X + Width / 2, Position.Y + Height / 2); 
                 foreach(Gib thisGib in Gibs)
                 {
-                    float randomNumber = (Convert.ToInt64(newRandom.Next(-5, 5)) * .1f);
+                    float randomNumber = (newRandom.Next(-5, 5) * .1f);
                     thisGib.Position = gibPosition;
                     thisGib.LaunchGib(randomNumber);
                 }
@@ -593,11 +593,11 @@ namespace Abduction
         
         private bool CheckLevelCollission(Blocks levelBlocks, Rectangle thisEnemyRectangle, List<Rectangle> collissionRectangles)
         {
-           foreach (Rectangle EnemyRectangle in collissionRectangles)
+           foreach (Rectangle collissionRectangle in collissionRectangles)
            {
-                if (thisEnemyRectangle.Intersects(EnemyRectangle))
+                if (thisEnemyRectangle.Intersects(collissionRectangle))
                 {
-                    lastGroundCollission = new Vector2(EnemyRectangle.X, EnemyRectangle.Y);
+                    lastGroundCollission = new Vector2(collissionRectangle.X, collissionRectangle.Y);
                     return true;
                 }
            }
@@ -666,14 +666,14 @@ namespace Abduction
                         break;
                 } 
             }
-            HitCooldown = 0.25f;
+            HitCooldown = DEFAULT_HIT_COOLDOWN;
         }
 
         private void PlayPickedUpSound(SoundBank soundBank, bool EnableEarthlingVoices)
         {
             if (EnableEarthlingVoices == true && voiceTimer <= 0)
             {
-                voiceTimer = 3f;
+                voiceTimer = VOICE_COOLDOWN;
                 switch (currentEnemyType)
                 {
                     case EnemyType.Cow1:
@@ -905,7 +905,7 @@ namespace Abduction
         public void Protect()
         {
             CurrentMovementState = MovementState.Protecting;
-            protectingTimer = 0.5f;
+            protectingTimer = INITIAL_PROTECTING_TIMER;
         }
 
         public void PlayHelicopter(SoundBank soundBank)
@@ -919,7 +919,7 @@ namespace Abduction
                         if (soundEffectInstance.State != SoundState.Playing && loopSoundTimer <= 0)
                         {
                             float globalHelicopterSoundVolume = Convert.ToInt64(Program.CurrentMusic.CurrentSoundEffectVolumeLevel) / 5f;
-                            loopSoundTimer = 0.5f; //Because the sound is plying locally, need to stagger the volume so that they are not ending all at the same time
+                            loopSoundTimer = LOOP_SOUND_TIME; //Because the sound is plying locally, need to stagger the volume so that they are not ending all at the same time
                             soundEffectInstance.Volume = globalHelicopterSoundVolume;
                             soundEffectInstance.Play();
                         }
@@ -950,7 +950,7 @@ namespace Abduction
                         if (soundEffectInstance.State != SoundState.Playing && loopSoundTimer <= 0)
                         {
                             float globalSoundVolume = Convert.ToInt64(Program.CurrentMusic.CurrentSoundEffectVolumeLevel) / 5f;
-                            loopSoundTimer = 0.5f; //Because the sound is plying locally, need to stagger the volume so that they are not ending all at the same time
+                            loopSoundTimer = LOOP_SOUND_TIME; //Because the sound is plying locally, need to stagger the volume so that they are not ending all at the same time
                             soundEffectInstance.Volume = globalSoundVolume;
                             soundEffectInstance.Play();
                         }

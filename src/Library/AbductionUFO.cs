@@ -258,7 +258,7 @@ namespace Abduction
             CurrentNewLifeAmount = NEW_LIFE_AMOUNT;
             animationTime = INITIAL_ANIMATION_TIME;
             CurrentStatus = UFO.Status.Active;
-            Position = new Vector2(MIN_TRACTORBEAM_DISTANCE_TO_GROUND, MIN_TRACTORBEAM_DISTANCE_TO_GROUND);
+            Position = new Vector2(200, 200);
             InitialPosition = Position;
 
             previousPosition1 = Position;
@@ -560,17 +560,17 @@ namespace Abduction
                         {
                             if (CurrentGamePadState.DPad.Left == ButtonState.Pressed)
                             {
-                                Speed = new Vector2(Speed.X - MAX_TURBO, Speed.Y);
+                                Speed = new Vector2(Speed.X - 100, Speed.Y);
                             }
                             else if (!keyboardPressed)
                             {
                                 if (CurrentGamePadState.ThumbSticks.Left.X < -0.1f)
                                 {
-                                    Speed = new Vector2(Speed.X - (MAX_TURBO * (-1.0f * CurrentGamePadState.ThumbSticks.Left.X)), Speed.Y);
+                                    Speed = new Vector2(Speed.X - (100 * (-1.0f * CurrentGamePadState.ThumbSticks.Left.X)), Speed.Y);
                                 }
                                 else
                                 {
-                                    Speed = new Vector2(Speed.X - (MAX_TURBO * (-1.0f * CurrentGamePadState.ThumbSticks.Right.X)) / 2, Speed.Y);
+                                    Speed = new Vector2(Speed.X - (100 * (-1.0f * CurrentGamePadState.ThumbSticks.Right.X)) / 2, Speed.Y);
                                     if (Speed.X < (MaxSpeed.X * (-1.0f)) / 2)
                                     {
                                         Speed = new Vector2((MaxSpeed.X * (-1.0f)) / 2, Speed.Y);
@@ -579,7 +579,7 @@ namespace Abduction
                             }
                             else
                             {
-                                Speed = new Vector2(Speed.X - MAX_TURBO, Speed.Y);
+                                Speed = new Vector2(Speed.X - 100, Speed.Y);
                             }
 
                             if (Speed.X < MaxSpeed.X * (-1.0f))
@@ -593,17 +593,17 @@ namespace Abduction
                         {
                             if (CurrentGamePadState.DPad.Right == ButtonState.Pressed)
                             {
-                                Speed = new Vector2(Speed.X + MAX_TURBO, Speed.Y);
+                                Speed = new Vector2(Speed.X + 100, Speed.Y);
                             }
                             else if (!keyboardPressed)
                             {
-                                if (CurrentGamePadState.ThumbSticks.Left.X > FRAME_TIME)
+                                if (CurrentGamePadState.ThumbSticks.Left.X > 0.1f)
                                 {
-                                    Speed = new Vector2(Speed.X + (MAX_TURBO * CurrentGamePadState.ThumbSticks.Left.X), Speed.Y);
+                                    Speed = new Vector2(Speed.X + (100 * CurrentGamePadState.ThumbSticks.Left.X), Speed.Y);
                                 }
                                 else
                                 {
-                                    Speed = new Vector2(Speed.X + (MAX_TURBO * CurrentGamePadState.ThumbSticks.Right.X) / 2, Speed.Y);
+                                    Speed = new Vector2(Speed.X + (100 * CurrentGamePadState.ThumbSticks.Right.X) / 2, Speed.Y);
                                     if (Speed.X > MaxSpeed.X / 2)
                                     {
                                         Speed = new Vector2(MaxSpeed.X / 2, Speed.Y);
@@ -612,7 +612,7 @@ namespace Abduction
                             }
                             else
                             {
-                                Speed = new Vector2(Speed.X + MAX_TURBO, Speed.Y);
+                                Speed = new Vector2(Speed.X + 100, Speed.Y);
                             }
 
                             if (Speed.X > MaxSpeed.X)
@@ -648,17 +648,17 @@ namespace Abduction
                         {
                             if (CurrentGamePadState.DPad.Up == ButtonState.Pressed)
                             {
-                                Speed = new Vector2(Speed.X, Speed.Y - MAX_TURBO);
+                                Speed = new Vector2(Speed.X, Speed.Y - 100);
                             }
                             else if (!keyboardPressed)
                             {
-                                if (CurrentGamePadState.ThumbSticks.Left.Y > FRAME_TIME)
+                                if (CurrentGamePadState.ThumbSticks.Left.Y > 0.1f)
                                 {
-                                    Speed = new Vector2(Speed.X, Speed.Y - (MAX_TURBO * CurrentGamePadState.ThumbSticks.Left.Y));
+                                    Speed = new Vector2(Speed.X, Speed.Y - (100 * CurrentGamePadState.ThumbSticks.Left.Y));
                                 }
                                 else
                                 {
-                                    Speed = new Vector2(Speed.X, Speed.Y - (MAX_TURBO * CurrentGamePadState.ThumbSticks.Right.Y) / 2);
+                                    Speed = new Vector2(Speed.X, Speed.Y - (100 * CurrentGamePadState.ThumbSticks.Right.Y) / 2);
                                     if (Speed.Y < (MaxSpeed.Y * (-1.0f)) / 2)
                                     {
                                         Speed = new Vector2(Speed.X, (MaxSpeed.Y * (-1.0f)) / 2);
@@ -667,7 +667,7 @@ namespace Abduction
                             }
                             else
                             {
-                                Speed = new Vector2(Speed.X, Speed.Y - MAX_TURBO);
+                                Speed = new Vector2(Speed.X, Speed.Y - 100);
                             }
 
                             if (Speed.Y < MaxSpeed.Y * (-1.0f))
@@ -680,17 +680,17 @@ namespace Abduction
                         {
                             if (CurrentGamePadState.DPad.Down == ButtonState.Pressed)
                             {
-                                Speed = new Vector2(Speed.X, Speed.Y + MAX_TURBO);
+                                Speed = new Vector2(Speed.X, Speed.Y + 100);
                             }
                             else if (!keyboardPressed)
                             {
                                 if (CurrentGamePadState.ThumbSticks.Left.Y < -0.1f)
                                 {
-                                    Speed = new Vector2(Speed.X, Speed.Y + MAX_TURBO * (-1.0f * CurrentGamePadState.ThumbSticks.Left.Y));
+                                    Speed = new Vector2(Speed.X, Speed.Y + 100 * (-1.0f * CurrentGamePadState.ThumbSticks.Left.Y));
                                 }
                                 else
                                 {
-                                    Speed = new Vector2(Speed.X, Speed.Y + MAX_TURBO * (-1.0f * CurrentGamePadState.ThumbSticks.Right.Y));
+                                    Speed = new Vector2(Speed.X, Speed.Y + 100 * (-1.0f * CurrentGamePadState.ThumbSticks.Right.Y));
                                     if (Speed.Y > MaxSpeed.Y / 2)
                                     {
                                         Speed = new Vector2(Speed.X, MaxSpeed.Y / 2);
@@ -699,7 +699,7 @@ namespace Abduction
                             }
                             else
                             {
-                                Speed = new Vector2(Speed.X, Speed.Y + MAX_TURBO);
+                                Speed = new Vector2(Speed.X, Speed.Y + 100);
                             }
 
                             if (Speed.Y > MaxSpeed.Y)
@@ -794,12 +794,12 @@ namespace Abduction
                             if (Speed.Y > 0)
                             {
                                 // coming from above.
-                                Speed = new Vector2(Speed.X, INITIAL_TRACTOR_BEAM_LIFT_SPEED);
+                                Speed = new Vector2(Speed.X, -500);
                                 Position = new Vector2(Position.X, lastGroundCollission.Y - Still1.Height - 1);
                             }
                             else if (Speed.X > 0)
                             {
-                                Speed = new Vector2(INITIAL_TRACTOR_BEAM_LIFT_SPEED, Speed.Y);
+                                Speed = new Vector2(-500, Speed.Y);
                                 Position = new Vector2(lastGroundCollission.X - Still1.Width - 2, Position.Y);
                             }
                             else if (Speed.X < 0)
@@ -974,7 +974,7 @@ namespace Abduction
             float finalSpeedY = -1 * (1000 + 500);
             float finalSpeedX = 0;
 
-            UFOScale += Program.ElapsedTime * TURBO_REFILL_SPEED;
+            UFOScale += Program.ElapsedTime * 10;
 
             UpdatePreviousPositions();
             Position = new Vector2(Position.X + finalSpeedX * Program.ElapsedTime, Position.Y + finalSpeedY * Program.ElapsedTime);
@@ -1628,7 +1628,7 @@ namespace Abduction
                     }
                 }
 
-                Vector2 finalOffsetUFOPosition = new Vector2((float)Convert.ToInt32(currentCamera.GetDrawPosition(Position).X + scaleDelta), (float)Convert.ToInt32(currentCamera.GetDrawPosition(Position).Y));
+                Vector2 finalOffsetUFOPosition = new Vector2(Convert.ToInt32(currentCamera.GetDrawPosition(Position).X + scaleDelta), Convert.ToInt32(currentCamera.GetDrawPosition(Position).Y));
                 #endregion
 
                 if (Speed.X > 350)
@@ -1690,8 +1690,7 @@ namespace Abduction
 
         public Rectangle TractorBeamEnemyRectange()
         {
-            Rectangle rectangle = new Rectangle(Convert.ToInt32(Position.X + Still1.Width / 2 - TractorBeam.Width / 2), Convert.ToInt32(Position.Y + 50), TractorBeam.Width, Convert.ToInt32(TractorBeamHeight));
-            return rectangle;
+            return new Rectangle(Convert.ToInt32(Position.X + Still1.Width / 2 - TractorBeam.Width / 2), Convert.ToInt32(Position.Y + 50), TractorBeam.Width, Convert.ToInt32(TractorBeamHeight));
         }
 
         #region Resetting methods
@@ -1919,7 +1918,7 @@ namespace Abduction
 
             if (CurrentPlayerIndex != null)
             {
-                if (thisGamePadState.DPad.Right == ButtonState.Pressed || thisGamePadState.ThumbSticks.Left.X > FRAME_TIME || thisGamePadState.ThumbSticks.Right.X > FRAME_TIME)
+                if (thisGamePadState.DPad.Right == ButtonState.Pressed || thisGamePadState.ThumbSticks.Left.X > 0.1f || thisGamePadState.ThumbSticks.Right.X > 0.1f)
                 {
                     return true;
                 }
@@ -1940,7 +1939,7 @@ namespace Abduction
 
             if (CurrentPlayerIndex != null)
             {
-                if (thisGamePadState.DPad.Up == ButtonState.Pressed || thisGamePadState.ThumbSticks.Left.Y > FRAME_TIME || thisGamePadState.ThumbSticks.Right.Y > FRAME_TIME)
+                if (thisGamePadState.DPad.Up == ButtonState.Pressed || thisGamePadState.ThumbSticks.Left.Y > 0.1f || thisGamePadState.ThumbSticks.Right.Y > 0.1f)
                 {
                     return true;
                 }

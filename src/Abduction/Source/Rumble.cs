@@ -15,29 +15,29 @@ namespace Abduction
 		public void StopRumble(PlayerIndex playerIndex)
 		{
 			this.enableRumble = false;
-			this.rumbleTimer = (float)0.0;
-			GamePad.SetVibration(playerIndex, (float)0.0, (float)0.0);
+			this.rumbleTimer = 0.0f;
+			GamePad.SetVibration(playerIndex, 0.0f, 0.0f);
 		}
 
 		public void Update(PlayerIndex playerIndex, bool rumbleOptionEnabled)
 		{
 			if(this.enableRumble && rumbleOptionEnabled)
 			{
-				if(this.rumbleTimer > (float)0.0)
+				if(this.rumbleTimer > 0.0f)
 				{
 					this.rumbleTimer -= Program.ElapsedTime;
 				}
 				else
 				{
 					this.enableRumble = false;
-					this.rumbleTimer = (float)0.0;
-					GamePad.SetVibration(playerIndex, (float)0.0, (float)0.0);
+					this.rumbleTimer = 0.0f;
+					GamePad.SetVibration(playerIndex, 0.0f, 0.0f);
 				}
 			}
 			else
 			{
-				this.rumbleTimer = (float)0.0;
-				GamePad.SetVibration(playerIndex, (float)0.0, (float)0.0);
+				this.rumbleTimer = 0.0f;
+				GamePad.SetVibration(playerIndex, 0.0f, 0.0f);
 			}
 		}
 
@@ -45,9 +45,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.3;
+				this.rumbleTimer = 0.3f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.75, (float)0.75);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.75f, 0.75f);
 			}
 		}
 
@@ -55,9 +55,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.75;
+				this.rumbleTimer = 0.75f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.8, (float)0.8);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.8f, 0.8f);
 			}
 		}
 
@@ -65,9 +65,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.6;
+				this.rumbleTimer = 0.6f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)1.0, (float)1.0);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 1.0f, 1.0f);
 			}
 		}
 
@@ -75,9 +75,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)1.0;
+				this.rumbleTimer = 1.0f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)1.0, (float)1.0);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 1.0f, 1.0f);
 			}
 		}
 
@@ -85,9 +85,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.5;
+				this.rumbleTimer = 0.5f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.55, (float)0.55);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.55f, 0.55f);
 			}
 		}
 
@@ -95,9 +95,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.35;
+				this.rumbleTimer = 0.35f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.45, (float)0.45);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.45f, 0.45f);
 			}
 		}
 
@@ -105,9 +105,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.3;
+				this.rumbleTimer = 0.3f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.35, (float)0.35);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.35f, 0.35f);
 			}
 		}
 
@@ -115,9 +115,9 @@ namespace Abduction
 		{
 			if(playerIndex != null)
 			{
-				this.rumbleTimer = (float)0.4;
+				this.rumbleTimer = 0.4f;
 				this.enableRumble = true;
-				GamePad.SetVibration((PlayerIndex)playerIndex, (float)0.75, (float)0.75);
+				GamePad.SetVibration((PlayerIndex)playerIndex, 0.75f, 0.75f);
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace Abduction
         }
         public Vector2 GetParallax2DrawPosition(Vector2 nodePosition)
         {
-            return new Vector2(nodePosition.X - (this.Position.X / 3), nodePosition.Y - (this.Position.Y / 1.5f)); ;
+            return new Vector2(nodePosition.X - (this.Position.X / 3), nodePosition.Y - (this.Position.Y / 1.5f));
         } 
 
         public Matrix GetTransformation(GraphicsDevice graphicsDevice)
@@ -82,7 +82,7 @@ namespace Abduction
         {
             Vector2 newPosition = nodePosition + (this.Position / 1.5f);
 
-            newPosition = new Vector2((float)Convert.ToInt32(newPosition.X), (float)Convert.ToInt32(newPosition.Y));
+            newPosition = new Vector2(Convert.ToInt32(newPosition.X), Convert.ToInt32(newPosition.Y));
 
             return newPosition; 
         } 

@@ -66,8 +66,7 @@ namespace Abduction
                      Message += Environment.NewLine;
                      Message += "Abduct five cows and then we'll move on to your " + Environment.NewLine;
                      Message += "next task.";
-                     Rectangle highlightRectangle = new Rectangle(470, 334, 213, 32);
-                     HighlightRectangles.Add(highlightRectangle);
+                     HighlightRectangles.Add(new Rectangle(470, 334, 213, 32));
                       
                      break;
                 case EventType.AbductMoreCows:
@@ -81,8 +80,7 @@ namespace Abduction
                      Message += "Be careful of the farmer's gunfire... if they hit" + Environment.NewLine;
                      Message += "your saucer, you will temporarily lose power to" + Environment.NewLine;
                      Message += "your tractor beam.";
-                     Rectangle highlightRectangle2 = new Rectangle(587, 244, 293, 32);
-                     HighlightRectangles.Add(highlightRectangle2);
+                     HighlightRectangles.Add(new Rectangle(587, 244, 293, 32));
 
                      break;
                 case EventType.FlyToBoxes:
@@ -100,10 +98,8 @@ namespace Abduction
                      Message += Environment.NewLine + Environment.NewLine;
                      Message += "And be careful with that thing, it costs more " + Environment.NewLine;
                      Message += "Space Credits than you'll make in a lifetime!";
-                     Rectangle highlightRectangle3 = new Rectangle(642, 306, 386, 32);
-                     HighlightRectangles.Add(highlightRectangle3);
-                     Rectangle highlightRectangle4 = new Rectangle(470, 336, 76, 32);
-                     HighlightRectangles.Add(highlightRectangle4);
+                     HighlightRectangles.Add(new Rectangle(642, 306, 386, 32));
+                     HighlightRectangles.Add(new Rectangle(470, 336, 76, 32));
                       
                      break;
                 case EventType.KillFiveFarmers:
@@ -124,8 +120,7 @@ namespace Abduction
                      Message += "feel free to mix things up and drop hay on some instead." + Environment.NewLine;
                      Message += Environment.NewLine;
                      Message += "Either way, make five go splat and we'll move on." + Environment.NewLine;
-                     Rectangle highlightRectangle5 = new Rectangle(582, 456, 451, 32);
-                     HighlightRectangles.Add(highlightRectangle5);
+                     HighlightRectangles.Add(new Rectangle(582, 456, 451, 32));
                       
                      break;
                 case EventType.PickUpAliens:
@@ -140,10 +135,8 @@ namespace Abduction
                      Message += "at all! Quit pondering such trivial questions" + Environment.NewLine;
                      Message += "and just do your job." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle11 = new Rectangle(858, 186, 142, 32);
-                     HighlightRectangles.Add(highlightRectangle11);
-                     Rectangle highlightRectangle12 = new Rectangle(470, 216, 156, 32);
-                     HighlightRectangles.Add(highlightRectangle12);
+                     HighlightRectangles.Add(new Rectangle(858, 186, 142, 32));
+                     HighlightRectangles.Add(new Rectangle(470, 216, 156, 32));
                      break;
                   case EventType.PickUpRocks:
 
@@ -163,8 +156,7 @@ namespace Abduction
                      Message += "Pick up and drop five moon rocks. Be careful not to" + Environment.NewLine;
                      Message += "hurt our aliens friends when you put the rocks " + Environment.NewLine;
                      Message += "back down." + Environment.NewLine;
-                     Rectangle highlightRectangle20 = new Rectangle(470, 514, 414, 32);
-                     HighlightRectangles.Add(highlightRectangle20);
+                     HighlightRectangles.Add(new Rectangle(470, 514, 414, 32));
                      break;
                 
                  case EventType.KillBirds:
@@ -180,8 +172,7 @@ namespace Abduction
                      Message += "Pickup a little speed and hit the birds. Splatter five" + Environment.NewLine;
                      Message += "to move on to the next task.";
                      Message += Environment.NewLine + Environment.NewLine;
-                     Rectangle highlightRectangle19 = new Rectangle(927, 365, 153, 32);
-                     HighlightRectangles.Add(highlightRectangle19);
+                     HighlightRectangles.Add(new Rectangle(927, 365, 153, 32));
                      break;
                 case EventType.TurboThroughShots:
 
@@ -199,8 +190,7 @@ namespace Abduction
                      Message += "happen. Not because I care about you, but because" + Environment.NewLine;
                      Message += "I don't want your sister dragging me to your funeral," + Environment.NewLine;
                      Message += "which would probably be as boring as you are." + Environment.NewLine;
-                     Rectangle highlightRectangle18 = new Rectangle(470, 244, 474, 32);
-                     HighlightRectangles.Add(highlightRectangle18);
+                     HighlightRectangles.Add(new Rectangle(470, 244, 474, 32));
                      break;
                 case EventType.UseTurbo:
 
@@ -220,8 +210,7 @@ namespace Abduction
                      Message += "Hold down Y and use all your Turbo. This task is" + Environment.NewLine;
                      Message += "so easy that I doubt even you could screw it up." + Environment.NewLine;
                      Message += Environment.NewLine + Environment.NewLine;
-                     Rectangle highlightRectangle21 = new Rectangle(470, 514, 442, 32);
-                     HighlightRectangles.Add(highlightRectangle21);
+                     HighlightRectangles.Add(new Rectangle(470, 514, 442, 32));
                      break;
                 case EventType.TutorialComplete:
 
@@ -316,8 +305,7 @@ namespace Abduction
                      Message += "Or maybe you can't and then there'll be one more empty" + Environment.NewLine;
                      Message += "seat at next year's Alien Thanksgiving." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle7 = new Rectangle(672, 186, 326, 32);
-                     HighlightRectangles.Add(highlightRectangle7);
+                     HighlightRectangles.Add(new Rectangle(672, 186, 326, 32));
                      break;
                 case EventType.DestroyBeer:
 
@@ -335,10 +323,8 @@ namespace Abduction
                      Message += "business to ask. I give the orders and you follow them. " + Environment.NewLine;
                      Message += "So make haste with the cruelty!" + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle13 = new Rectangle(749, 276, 260, 32);
-                     HighlightRectangles.Add(highlightRectangle13);
-                     Rectangle highlightRectangle16 = new Rectangle(470, 305, 167, 32);
-                     HighlightRectangles.Add(highlightRectangle16);
+                     HighlightRectangles.Add(new Rectangle(749, 276, 260, 32));
+                     HighlightRectangles.Add(new Rectangle(470, 305, 167, 32));
                      break;
                 case EventType.AbductCheerleaders:
 
@@ -350,8 +336,7 @@ namespace Abduction
                      Message += "but I think this will be a lot of fun, and not just " + Environment.NewLine;
                      Message += "because it will lead to Earthlings trying to kill you. " + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle15 = new Rectangle(566, 185, 232, 32);
-                     HighlightRectangles.Add(highlightRectangle15);
+                     HighlightRectangles.Add(new Rectangle(566, 185, 232, 32));
                      break;
                 case EventType.KillJocks:
 
@@ -366,8 +351,7 @@ namespace Abduction
                      Message += "And try to do it without causing any more damage to" + Environment.NewLine;
                      Message += "your UFO!" + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle17 = new Rectangle(847, 275, 270, 32);
-                     HighlightRectangles.Add(highlightRectangle17);
+                     HighlightRectangles.Add(new Rectangle(847, 275, 270, 32));
                       break;
                  case EventType.DropRockHigh:
 
@@ -384,8 +368,7 @@ namespace Abduction
                      Message += "a police helicopter, or an army tank... if those sorts" + Environment.NewLine;
                      Message += "of things existed... which they don't." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle8 = new Rectangle(470, 274, 560, 32);
-                     HighlightRectangles.Add(highlightRectangle8);
+                     HighlightRectangles.Add(new Rectangle(470, 274, 560, 32));
                        break;
                  case EventType.DropObjectOnFarmers:
 
@@ -397,8 +380,7 @@ namespace Abduction
                      Message += "By dropping hay bales, kill three farmers. Use the red" + Environment.NewLine;
                      Message += "arrows to help out if needed." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle9 = new Rectangle(470, 274, 499, 32);
-                     HighlightRectangles.Add(highlightRectangle9);
+                     HighlightRectangles.Add(new Rectangle(470, 274, 499, 32));
                      break;
                  case EventType.KillMascot:
 
@@ -412,8 +394,7 @@ namespace Abduction
                      Message += "first to make him dizzy? He won't be able to block if " + Environment.NewLine;
                      Message += "he's dizzy..." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle10 = new Rectangle(470, 184, 370, 32);
-                     HighlightRectangles.Add(highlightRectangle10);
+                     HighlightRectangles.Add(new Rectangle(470, 184, 370, 32));
                                           break;
 
                  case EventType.KillPolice:
@@ -426,8 +407,7 @@ namespace Abduction
                      Message += "Take out ten of them however you see fit and " + Environment.NewLine;
                      Message += "then we can move on to your next task." + Environment.NewLine;
                      Message += Environment.NewLine;
-                     Rectangle highlightRectangle14 = new Rectangle(464, 273, 264, 32);
-                     HighlightRectangles.Add(highlightRectangle14);
+                     HighlightRectangles.Add(new Rectangle(464, 273, 264, 32));
                                     break;
                     case EventType.KillSoldiers:
 
@@ -440,8 +420,7 @@ namespace Abduction
                          Message += "rescue them, they could end up being dissected on a" + Environment.NewLine;
                          Message += "FOX television special. So don't screw this up." + Environment.NewLine;
                          Message += Environment.NewLine;
-                         Rectangle highlightRectangle25 = new Rectangle(569, 185, 190, 32);
-                         HighlightRectangles.Add(highlightRectangle25);
+                         HighlightRectangles.Add(new Rectangle(569, 185, 190, 32));
                                         break;
                  case EventType.BlockShots:
 
@@ -456,10 +435,8 @@ namespace Abduction
                     Message +="Maybe if you start using this technique, your UFO" + Environment.NewLine;
                     Message +="won't end up in pieces across the town." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle23 = new Rectangle(878, 274, 139, 32);
-                    HighlightRectangles.Add(highlightRectangle23);
-                    Rectangle highlightRectangle24 = new Rectangle(470, 304, 258, 32);
-                    HighlightRectangles.Add(highlightRectangle24);
+                    HighlightRectangles.Add(new Rectangle(878, 274, 139, 32));
+                    HighlightRectangles.Add(new Rectangle(470, 304, 258, 32));
                                        break;
                  case EventType.DoubleAbduction:
 
@@ -474,8 +451,7 @@ namespace Abduction
                     Message +="a great commander like me, you'll need to " + Environment.NewLine;
                     Message +="perform three double abductions." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle26 = new Rectangle(470, 394, 409, 32);
-                    HighlightRectangles.Add(highlightRectangle26);
+                    HighlightRectangles.Add(new Rectangle(470, 394, 409, 32));
                                          break;
                  case EventType.StackBlocks:
 
@@ -492,8 +468,7 @@ namespace Abduction
                     Message +="Create a stack six crates high and then we'll" + Environment.NewLine;
                     Message +="move on to a more meaningful task." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle27 = new Rectangle(470, 424, 360, 32);
-                    HighlightRectangles.Add(highlightRectangle27);
+                    HighlightRectangles.Add(new Rectangle(470, 424, 360, 32));
                      break;
                  case EventType.AbductTownspeople:
 
@@ -510,10 +485,8 @@ namespace Abduction
                     Message +="of miles away with no recollection of where they " + Environment.NewLine;
                     Message +="have been" + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle28 = new Rectangle(932, 304, 85, 32);
-                    HighlightRectangles.Add(highlightRectangle28);
-                    Rectangle highlightRectangle29 = new Rectangle(470, 334, 282, 32);
-                    HighlightRectangles.Add(highlightRectangle29);
+                    HighlightRectangles.Add(new Rectangle(932, 304, 85, 32));
+                    HighlightRectangles.Add(new Rectangle(470, 334, 282, 32));
                                         break;
                  case EventType.DestroyHelicopter:
 
@@ -526,10 +499,8 @@ namespace Abduction
                      Message +="the helicopter. Perhaps you can use the crates " + Environment.NewLine;
                      Message +="to damage it before it destroys you and I have to " + Environment.NewLine;
                      Message +="console your sobbing sister." + Environment.NewLine;
-                     Rectangle highlightRectangle30 = new Rectangle(925, 274, 136, 32);
-                     HighlightRectangles.Add(highlightRectangle30);
-                     Rectangle highlightRectangle31 = new Rectangle(470, 304, 182, 32);
-                     HighlightRectangles.Add(highlightRectangle31);
+                     HighlightRectangles.Add(new Rectangle(925, 274, 136, 32));
+                     HighlightRectangles.Add(new Rectangle(470, 304, 182, 32));
                                          break;
                  case EventType.RescueAliens:
 
@@ -542,8 +513,7 @@ namespace Abduction
                      Message +="someone will be happy to see your ugly face." + Environment.NewLine;
                      Message +="Don't ruin that by getting blown up." + Environment.NewLine;
                      Message +=Environment.NewLine;
-                     Rectangle highlightRectangle32 = new Rectangle(562, 185, 582, 32);
-                     HighlightRectangles.Add(highlightRectangle32);
+                     HighlightRectangles.Add(new Rectangle(562, 185, 582, 32));
                                             break;   
                  case EventType.DestroyTurrents:
 
@@ -561,10 +531,8 @@ namespace Abduction
                     Message +="military but you better suck it up... it will" + Environment.NewLine;
                     Message +="be twice as scary facing me if you screw this up." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle33 = new Rectangle(811, 334, 221, 32);
-                    HighlightRectangles.Add(highlightRectangle33);
-                    Rectangle highlightRectangle35 = new Rectangle(470, 366, 142, 32);
-                    HighlightRectangles.Add(highlightRectangle35);
+                    HighlightRectangles.Add(new Rectangle(811, 334, 221, 32));
+                    HighlightRectangles.Add(new Rectangle(470, 366, 142, 32));
                                        break;
                 case EventType.DestroyBunker:
 
@@ -577,8 +545,7 @@ namespace Abduction
                     Message +="engineer our UFO and fill the skies with even bigger " + Environment.NewLine;
                     Message +="morons than you." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle34 = new Rectangle(504, 184, 355, 32);
-                    HighlightRectangles.Add(highlightRectangle34);
+                    HighlightRectangles.Add(new Rectangle(504, 184, 355, 32));
                                          break;
                  case EventType.FlashBomb:
 
@@ -595,8 +562,7 @@ namespace Abduction
                     Message +=Environment.NewLine;
                     Message +="Show us you can stun six of our aliens friends and " + Environment.NewLine;
                     Message +="then we can move on." + Environment.NewLine;
-                    Rectangle highlightRectangle36 = new Rectangle(682, 452, 346, 32);
-                    HighlightRectangles.Add(highlightRectangle36);
+                    HighlightRectangles.Add(new Rectangle(682, 452, 346, 32));
                                        break; 
                  case EventType.DestroyTank:
 
@@ -611,8 +577,7 @@ namespace Abduction
                     Message +="not only your green hide but the hides of all UFO pilots" + Environment.NewLine;
                     Message +="to come after you." + Environment.NewLine;
                     Message +=Environment.NewLine;
-                    Rectangle highlightRectangle37 = new Rectangle(805, 333, 229, 32);
-                    HighlightRectangles.Add(highlightRectangle37);
+                    HighlightRectangles.Add(new Rectangle(805, 333, 229, 32));
                                        break;
             }           
         }

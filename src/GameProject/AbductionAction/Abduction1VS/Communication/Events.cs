@@ -54,9 +54,8 @@ namespace Abduction
 
         public void DrawEventDescription(SpriteBatch spriteBatch, UFO currentUFO)
         {
-            int textOffset = 0;
             if (!this.EventsComplete && this.Items.Count > 0)
-               this.Items[this.CurrentEvent].Draw(spriteBatch, textOffset, currentUFO);
+               this.Items[this.CurrentEvent].Draw(spriteBatch, 0, currentUFO);
         }
 
 		/// <summary>

@@ -1,6 +1,6 @@
 #region File Description
 //-----------------------------------------------------------------------------
-// Enemy.cs
+// Enemy.Constructor.cs
 //
 // Description:
 // Represents different types of enemies the player

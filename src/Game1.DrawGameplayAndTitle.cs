@@ -228,7 +228,7 @@ namespace Abduction
                     {
                         spriteBatch.Draw(this.flashBomb2, new Rectangle(flashBombXPosition, 136, flashBomb1.Width, flashBomb1.Height), Color.White);
                     }
-                    else if (flashBombTimer > LOAD_SCREEN_FRAME_TIME)
+                    else if (flashBombTimer > 0.25f)
                     {
                         spriteBatch.Draw(this.flashBomb3, new Rectangle(flashBombXPosition, 136, flashBomb1.Width, flashBomb1.Height), Color.White);
                     }

@@ -35,16 +35,29 @@ public class LevelTests
         game.NextObjective(Event.EventType.PickUpAliens);
         game.PlayUntilMet(met =>
         {
-            Enemy alien = game.Enemies.First(e => e.CurrentStatus == Enemy.Status.Active);
+            Enemy alien = game.Enemies.FirstOrDefault(e => e.CurrentStatus == Enemy.Status.Active);
+            if (alien == null)
+            {
+                // every alien is gone (the last ones abducted together, or dropped and dead): they come back only while the UFO is far off
+                game.FlyTo(3600, 700, 100);
+                game.WaitFor(() => met() || game.Enemies.Any(e => e.CurrentStatus == Enemy.Status.Active), 20, "an alien to come back");
+                return;
+            }
             game.Beam(() => alien.Position + new Vector2(alien.Width / 2f, alien.Height), () => alien.CurrentStatus != Enemy.Status.Active || met());
         });
 
         game.NextObjective(Event.EventType.FlashBomb);
         game.FlyTo(3600, 700, 100); // far enough for the abducted aliens to come back
         game.WaitFor(() => game.Enemies.All(e => e.CurrentStatus == Enemy.Status.Active), 20, "the aliens to come back");
-        game.FlyTo(1575, 700, 100);
-        game.Tap(Keys.B);
-        game.WaitFor(() => game.Objective != Event.EventType.FlashBomb, 10, "the flash bomb");
+        // the aliens walk on, so each bomb goes off over where they stand now, until six have been dazed
+        int bombs = 0;
+        game.PlayUntilMet(met =>
+        {
+            Assert.True(++bombs <= 10, $"Ten flash bombs dazed {game.Ufo.FlashBombHitCounter} aliens");
+            game.FlyTo(game.Enemies.Average(e => e.Position.X + e.Width / 2f), 700, 100);
+            game.Tap(Keys.B);
+            game.Frames(90); // the bomb falls to the ground and goes off
+        });
 
         game.NextObjective(Event.EventType.TutorialComplete);
         game.WaitFor(() => game.Objectives.EventsComplete, 5, "the level's end");
